@@ -10,6 +10,29 @@ namespace PSW_UsbLogging
 {
 	partial class MainForm
 	{
+		private const int LOG_ST_NUMROW = 20;		// ログ・ステータス欄の表示行数
+		private const int LOG_LINE_MAX  = 1000;		// ログデータ欄の最大行数
+		private const int LOG_MAX_BUF   = 2000;		// ログデータのリングバッファ数
+
+		private int    s_IO_SelUnit_no;
+		private long   s_IO_LogView_no;
+		private int    s_Ret_SelNo;
+		private int    s_Ret_ChOff;
+		private int [] d_IO_UnitSel_Code;
+		private int    d_IO_StsList_lng;
+		private string d_IO_IdnV_str;
+		private string d_IO_DFV_str;
+		private string d_IO_VmesV_str;
+		private string d_IO_ImesV_str;
+		private string d_IO_Cpnl_TmdChkV_str;
+		private string d_IO_Cpnl_Tmd_Mode_str;
+		private string d_IO_Cpnl_Tmd_Step_str;
+		private string d_IO_Cpnl_Tmd_Cycle_str;
+		private string d_IO_Cpnl_OdeV_str;
+		private string d_IO_Log_TotalV_str;
+		private string d_IO_Log_SampV_str;
+		private string d_IO_Log_Upcnt_str;
+
 		/// <summary>
 		/// ユニット制御初期化.
 		/// </summary>

@@ -672,7 +672,6 @@ namespace PSW_UsbLogging
 			this.WL_SelUnit_dgv.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
 			this.WL_SelUnit_dgv.RowTemplate.Height = 21;
 			this.WL_SelUnit_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.WL_SelUnit_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
 			this.WL_SelUnit_dgv.Size = new System.Drawing.Size(123, 151);
 			this.WL_SelUnit_dgv.TabIndex = 12;
 			this.WL_SelUnit_dgv.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.WL_SelUnit_dgv_CellEndEdit);
@@ -713,6 +712,7 @@ namespace PSW_UsbLogging
 			this.WL_SelUnit_Col_02.ReadOnly = true;
 			this.WL_SelUnit_Col_02.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.WL_SelUnit_Col_02.Width = 60;
+			this.WL_SelUnit_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
 			// 
 			// WL_Sel_Single_chk
 			// 

@@ -8,6 +8,39 @@ namespace PSW_UsbLogging
 {
 	public partial class MainForm : Form
 	{
+		// 製品名（フォームのキャプション、設定ファイルの先頭行）
+		private const string SOFTWARE_NAME = "PSW_UsbLogging";
+
+		// コンボボックスの項目高さ設定
+		private const int CB_SETITEMHEIGHT = 0x0153;
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		private static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
+
+		private string   s_SysFolder;
+		private string   s_TstFpath;
+		private string   s_CsvFpath;
+		private double   s_SizeCoff;
+		private PswData_cls[]   s_PswDat;
+		private SerialCdcPort[] s_Psw_If;
+		private System.Diagnostics.Stopwatch s_Stw_SpWait;
+		private Color    s_ColorBk_Log;
+		private int      s_Language;
+		private bool     s_BootInit;
+		private bool     s_DebManual;
+		private int   [] s_Cnt_AccBuf;
+		private string[] s_Cnt_ComBuf;
+		private string[,] s_Run_Msg;
+		private string[,] s_UnitReg_tab;
+		private string[,] s_SingleOpe_tab;
+		private string[,] s_GrpOpe_tab;
+		private string[,] s_AllUnit_tab;
+		private string[,] s_LogWave_tab;
+		private string[,] s_ContLog_tab;
+		private string[,] s_PswSts_Operation;
+		private string[,] s_PswSts_Question;
+		private System.Diagnostics.Stopwatch d_Deb_Timer;
+		private long     d_Deb_MaxMsec;
+
 
 		public MainForm()
 		{

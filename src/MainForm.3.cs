@@ -6,6 +6,12 @@ namespace PSW_UsbLogging
 {
 	public partial class MainForm : Form
 	{
+		private string[]  s_UR_DatForder;
+		private int[]     s_UR_DtFolder_Code;
+		private bool[]    s_UR_DtFolder_Enb;
+		private int[,]    s_UR_GrpReg_int;
+		private string[,] d_UR_UnitSet_str;
+
 		//=====<<<<< IO表示制御処理 >>>>>=====
 		//---< Gpiblist表示制御処理 >---
 		void UR_Update_All_GReg()

@@ -9,6 +9,28 @@ namespace PSW_UsbLogging
 {
     public partial class MainForm : Form
     {
+        private const int LOG_ERR_MAX = 500;            // グラフ描画幅 [pixel]
+
+        private bool            s_Gr_Update;
+        private int             s_Gr_SelMem;
+        private int             s_Gr_NumData;
+        private int             s_Gr_ItemRd;
+        private int             s_Gr_OutRange;
+        private int             s_Gr_Emphasis;
+        private int             s_Gr_VrngRd;
+        private int             s_Gr_CrngRd;
+        private long            s_Gr_UnitBit;
+        private long[]          s_Log_MaxNum;
+        private int             s_Log_Xcnt;
+        private int             s_Log_Xoff;
+        private double          s_Log_Vmin;
+        private double          s_Log_Vmax;
+        private double          s_Log_Cmin;
+        private double          s_Log_Cmax;
+        private Pen             s_Log_SelectPen;
+        private GraphViewCls[]  s_Log_Gview;
+        private Bitmap          s_Log_GraphBoxBmp;
+        private Graphics        s_Log_GraphBVcont;
 
         #region wavelog_panel_color
 

@@ -6,6 +6,96 @@ namespace PSW_UsbLogging
 {
     public partial class MainForm : Form
     {
+        // ユニット制御ステート（[s_State] 0x100:Close 0x200:Open 0x300:Send 0x400:Logging 0x500:Test）
+        private const Int32 ST_CLOSE_ERR        = 0x100;
+        private const Int32 ST_CLOSE_LOG_SCAN   = 0x101;
+        private const Int32 ST_CLOSE_LOG_SAVE   = 0x102;
+        private const Int32 ST_OPEN_ST          = 0x200;
+        private const Int32 ST_OPEN_IDN         = 0x201;
+        private const Int32 ST_OPEN_FAIL        = 0x2FF;
+        private const Int32 ST_SEND_WAIT        = 0x300;
+        private const Int32 ST_SEND_CLOSE       = 0x301;
+        private const Int32 ST_SEND_COM         = 0x302;
+        private const Int32 ST_SEND_MEAS        = 0x304;
+        private const Int32 ST_SEND_VALR        = 0x308;
+        private const Int32 ST_SEND_TSCK        = 0x30A;
+        private const Int32 ST_LOG_ST           = 1024;
+        private const Int32 ST_LOG_QRC          = 1025;
+        private const Int32 ST_LOG_CHK          = 1026;
+        private const Int32 ST_LOG_SP           = 1027;
+        private const Int32 ST_LOG_MEAS         = 1028;
+        private const Int32 ST_LOG_REC          = 1029;
+        private const Int32 ST_LOG_FLASH        = 1030;
+        private const Int32 ST_LOG_END          = 1031;
+        private const Int32 ST_LOG_CL_MEAS      = 1043;
+        private const Int32 ST_LOG_CL_FLASH     = 1045;
+        private const Int32 ST_LOG_CL_END       = 1046;
+        private const Int32 ST_RROG_WAIT        = 1280;
+        private const Int32 ST_TS_S_MEM_CHK     = 1281;
+        private const Int32 ST_TS_R_MEM_CHK     = 1282;
+        private const Int32 ST_TS_S_SEQ_QRY     = 1283;
+        private const Int32 ST_TS_S_PROG_QRY    = 1285;
+        private const Int32 ST_TS_S_STOP_COM    = 1287;
+        private const Int32 ST_TS_S_PNO_COM     = 1289;
+        private const Int32 ST_TS_S_RUN_COM     = 1290;
+        private const Int32 ST_TS_S_RUN_QRY     = 1291;
+        private const Int32 ST_TS_S_SQ_RN0_COM  = 1296;
+        private const Int32 ST_TS_S_SQ_RN1_COM  = 1297;
+        private const Int32 ST_TS_S_SQ_END_COM  = 1313;
+        private const Int32 ST_TS_S_SQ_SP_COM   = 1314;
+        private const Int32 ST_TS_S_CSV_CHK     = 1328;
+        private const Int32 ST_TS_L_SEND_TST    = 1329;
+        private const Int32 ST_TS_S_SEND_TST    = 1330;
+        private const Int32 ST_TS_R_SEND_TST    = 1331;
+        private const Int32 ST_TS_L_SEND_CSV    = 1332;
+        private const Int32 ST_TS_S_SEND_CSV    = 1333;
+        private const Int32 ST_TS_R_SEND_CSV    = 1334;
+        private const Int32 ST_TS_RCV_STR       = 1344;
+        private const Int32 ST_TS_RCV2_STR      = 1345;
+
+        // テストモード チャンネルステート（[b_Test_ChState]）
+        private const Int32 TEST_BUSY           = 16;
+        private const Int32 TESTMD_SET_NO       = 21;
+        private const Int32 TESTMD_LOAD_INI     = 22;
+        private const Int32 TESTMD_LDWT_FST     = 23;
+        private const Int32 TESTMD_LDWT_NXT     = 24;
+        private const Int32 TESTMD_ON_PROG      = 25;
+        private const Int32 TESTMD_STANDBY      = 26;
+        private const Int32 TESTMD_START        = 27;
+        private const Int32 TESTMD_ERROR        = 28;
+        private const Int32 TESTMD_SEND_MEM     = 32;
+        private const Int32 TESTMD_SEND_TST     = 33;
+        private const Int32 TESTMD_SEND_CSV     = 34;
+        private const Int32 TESTMD_SEND_END     = 35;
+        private const Int32 TESTMD_SEND_ERR     = 36;
+
+        private const Int32 STCODE_PR           = 0x4000;                   // Operation bit14 : Program mode
+        private const Int32 WAIT_TIME_RCV2      = 10000;                    // [ms] 複数チャンネルの応答待ち、LOAD待ち
+        private const string PSW_SYST_PASS      = ":SYST:PASS ON";          // メモリアクセス前のPASSモード設定
+
+        private Int32   b_UnitNo;
+        private int[]   b_ProcStatus;
+        private System.Diagnostics.Stopwatch   b_Stw_BkWait;
+        private System.Diagnostics.Stopwatch[] b_UnitWait;
+        private System.Diagnostics.Stopwatch[] b_EventTimer;
+        private long[]  b_CsvTimer;
+        private long[]  b_TestLoadTimer;
+        private volatile int b_TskUnitState;
+        private int     b_TskNow_Sec;
+        private int     b_GrpRun_Cnt;
+        private bool    b_MeasEvent;
+        private int[]   b_TestGrpId;
+        private int     b_TestGrpRunId;
+        private long[]  b_TestGrpWait;
+        private bool[]  b_TestGrpErr;
+        private byte[]  b_CsvBuf488;
+        private string[] b_LogMsg_Buf;
+        private string[] b_TrcMsg_Buf;
+        private volatile bool s_LoggingWait;
+        private bool    d_Deb_TraceSend;
+        private bool    d_Deb_TraceRcv;
+        private bool    d_Deb_TraceMeas;
+
         // データ取得処理用定義（[s_State] index 1024:Logging Group）
         //
         void  Bk_State_Logging(ref Int32 a_ste,ref PswData_cls a_pdat,ref SerialCdcPort a_if){

@@ -5,6 +5,76 @@ using System.Drawing;
 namespace PSW_UsbLogging {
 	// ////////////////////////////////////////////////// イベント処理関数
 public partial class MainForm : Form {
+	// GO_Func_Manage / GO_Func_UnitSet の機能コード
+	private const int FUNC_OPEN        = 0;
+	private const int FUNC_CLOSE       = 1;
+	private const int FUNC_VOLT        = 2;
+	private const int FUNC_CURR        = 3;
+	private const int FUNC_ON          = 4;
+	private const int FUNC_OFF         = 5;
+	private const int FUNC_PROTC       = 6;
+	private const int FUNC_SAMPLE      = 7;
+	private const int FUNC_LOGST       = 8;
+	private const int FUNC_LOGSTP      = 9;
+	private const int FUNC_UPLOAD      = 10;
+	private const int FUNC_TPCHK       = 11;
+	private const int FUNC_TMRUN       = 12;
+	private const int FUNC_TMCNT       = 13;
+	private const int FUNC_TMSP        = 14;
+	private const int FUNC_TMCAN       = 15;
+	private const int FUNC_OFFTM       = 16;
+	private const int FUNC_OFFTM_CHK   = 17;
+	private const int FUNC_OFFLOG_ON   = 18;
+	private const int FUNC_OFFLOG_OFF  = 19;
+	private const int FUNC_SEND_COMM   = 20;
+	private const int GO_FUNC_TMCSV    = FUNC_UPLOAD;
+	private const int GO_FUNC_TMCK     = FUNC_TPCHK;
+	private const int GO_FUNC_TMRUN    = FUNC_TMRUN;
+	private const int GO_FUNC_TMCNT    = FUNC_TMCNT;
+	private const int GO_FUNC_TMSP     = FUNC_TMSP;
+
+	private const int AU_MAX_UNIT      = 6;		// ユニット数
+	private const int UnitMax          = AU_MAX_UNIT;
+	private const int WL_MEMORY_MAX    = 3;		// 波形表示メモリ数
+
+	// ユニット番号セルの背景色コード
+	private enum UNIT_SEND_BK { NONE, READY_ON, READY_OFF, READY_ALW, READY_ALW_OFF, READY_ALW_ON, RESV_ON, RESV_OFF, RESV_AUTO }
+
+	private int[]       d_AU_UnitNo_Code;
+	private string[,]   d_AU_UnitSts_T_str;
+	private int[]       d_WL_UnitSel_Code;
+	private string[]    d_WL_UnitSel_Time;
+	private int         d_WL_DspUpdt_Cnt;
+	private int         s_WL_DspUpdt_Cnt;
+	private int         s_WL_Select_Mem;
+	private long        s_WL_UnitSel_bit;
+	private bool        s_WL_NoUpdate;
+	private long[]      s_WL_Mem_UnitBit;
+	private int[]       s_WL_Mem_NumData;
+	private int[]       s_WL_Mem_ItemRd;
+	private int[]       s_WL_Mem_OutRange;
+	private int[]       s_WL_Mem_Emphasis;
+	private int[]       s_WL_Mem_VrngRd;
+	private int[]       s_WL_Mem_CrngRd;
+	private string[,]   s_WL_Mem_VrngLtxt;
+	private string[,]   s_WL_Mem_VrngHtxt;
+	private string[,]   s_WL_Mem_CrngLtxt;
+	private string[,]   s_WL_Mem_CrngHtxt;
+	private RadioButton[] s_WL_Sel_Mem_rb;
+	private RadioButton[] s_WL_DispItem_rb;
+	private RadioButton[] s_WL_Vrng_rb;
+	private RadioButton[] s_WL_Crng_rb;
+	private TextBox[]   s_WL_VrngL_txt;
+	private TextBox[]   s_WL_VrngH_txt;
+	private TextBox[]   s_WL_CrngL_txt;
+	private TextBox[]   s_WL_CrngH_txt;
+	private int[]       s_WL_Coff_Xplot;
+	private int[]       s_WL_Coff_Xdot;
+	private int[]       s_WL_Coff_Xdiv;
+	private int[]       s_WL_Set_OutRng;
+	private Color[]     s_Log_UnitColor;
+	private Brush[]     s_Log_UnitBrush;
+
 	// ================================================== GoPage
 	private bool GO_Func_UnitSet(int uno, int func, bool chksq, int val, string msg) {
 		// With chksq set, a unit in sequence mode is refused before any case runs.

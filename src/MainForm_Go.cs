@@ -6,6 +6,23 @@ namespace PSW_UsbLogging
 {
 	public partial class MainForm : Form
 	{
+		private int       s_GO_SelGrp_no;
+		private int       s_GO_SelCol_no;
+		private int       s_OpenWait;
+		private Button[]  s_GO_SelCol_bt;
+		private bool[]    s_GO_TestMode_bol;
+		private int[]     s_GO_SelColNo_int;
+		private int[,]    s_GO_SelRowNo_int;
+		private string[]  s_GO_SetVolt_str;
+		private string[]  s_GO_SetCurr_str;
+		private string[]  s_GO_LogSamp_str;
+		private int[]     s_GO_ActHour_int;
+		private int[]     s_GO_ActMin_int;
+		private int[]     d_GO_GrpNo_Code;
+		private string[,] d_GO_GrpData_str;
+		private string[,] d_GO_Tmode_str;
+		private bool      d_GO_Enb_SelRoeNo;
+
 		private void IO_Scom_Send_bt_Click(object sender, EventArgs e)
 		{
 			IO_Send_ComboBoxText();

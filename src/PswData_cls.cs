@@ -245,6 +245,9 @@ namespace PSW_UsbLogging {
             g_Set_DfNo  = "D" + (dfn + 1).ToString();
         }
 
+        // TEMPORARY stub (issue 5)
+        public void Log_SetCsvForm(string v, string i, string sts) { throw new NotImplementedException(); }
+
         private void Make_DataFdName(string dtf) {
             g_SaveFd = "USB_" + dtf;
         }

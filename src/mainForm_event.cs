@@ -14,6 +14,20 @@ namespace PSW_UsbLogging
 	/// </summary>
 	public partial class MainForm : Form
 	{
+		// メッセージ出力先ビット
+		private const int LM_LOG = 1;		// メッセージログ
+		private const int LM_ERR = 2;		// エラーログ
+		private const int LM_STS = 4;		// ワーニングリスト
+		private static class S_CntLog { public const int MMASSAGE = LM_LOG; }
+		// 設定ファイル番号（Get_SystemFileName）
+		private static class S_Deploy { public const int NOT = 0; public const int ERASE = 4; }
+
+		private const int    SYS_NONE     = 0;
+		private const string SYS_FILE_VAL = "1";
+
+		private int       s_SecOld;
+		private string[,] d_WL_Mem_Vscale_text = new string[6, 3];
+
 		//################################################################
 		// Defineｒyを統一定義した名称には、繋ぎの"_"をきる
 		//################################################################
