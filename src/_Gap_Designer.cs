@@ -2,6 +2,5 @@
 namespace PSW_UsbLogging {
 	public partial class MainForm {
 		private void InitializeComponentPart2() { }
-		private void InitializeComponentPart4() { }
 	}
 }
