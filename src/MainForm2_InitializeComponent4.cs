@@ -197,7 +197,7 @@ namespace PSW_UsbLogging
 			this.GO_Set_gb.Text = "Setting";
 
 			// GO_Set_AlmClr_bt
-			this.GO_Set_AlmClr_bt.ForeColor = Color.MediumBlue;
+			this.GO_Set_AlmClr_bt.ForeColor = Color.Red;
 			this.GO_Set_AlmClr_bt.Location = new System.Drawing.Point(110, 116);
 			this.GO_Set_AlmClr_bt.Name = "GO_Set_AlmClr_bt";
 			this.GO_Set_AlmClr_bt.Size = new System.Drawing.Size(130, 26);
@@ -227,7 +227,7 @@ namespace PSW_UsbLogging
 			this.GO_SetCurr_lbl.Text = "Current [A]";
 
 			// GO_SetCurr_bt
-			this.GO_SetCurr_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
+			this.GO_SetCurr_bt.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
 			this.GO_SetCurr_bt.ForeColor = Color.MediumBlue;
 			this.GO_SetCurr_bt.Location = new System.Drawing.Point(182, 50);
 			this.GO_SetCurr_bt.Name = "GO_SetCurr_bt";
@@ -250,7 +250,7 @@ namespace PSW_UsbLogging
 
 			// GO_SetOn_bt
 			this.GO_SetOn_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
-			this.GO_SetOn_bt.ForeColor = Color.MediumBlue;
+			this.GO_SetOn_bt.ForeColor = Color.Green;
 			this.GO_SetOn_bt.Location = new System.Drawing.Point(110, 82);
 			this.GO_SetOn_bt.Name = "GO_SetOn_bt";
 			this.GO_SetOn_bt.Size = new System.Drawing.Size(62, 28);
@@ -260,7 +260,7 @@ namespace PSW_UsbLogging
 			this.GO_SetOn_bt.Click += new System.EventHandler(this.GO_SetOn_bt_Click);
 
 			// GO_SetVolt_bt
-			this.GO_SetVolt_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
+			this.GO_SetVolt_bt.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
 			this.GO_SetVolt_bt.ForeColor = Color.MediumBlue;
 			this.GO_SetVolt_bt.Location = new System.Drawing.Point(182, 20);
 			this.GO_SetVolt_bt.Name = "GO_SetVolt_bt";
@@ -282,7 +282,7 @@ namespace PSW_UsbLogging
 
 			// GO_SetOff_bt
 			this.GO_SetOff_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
-			this.GO_SetOff_bt.ForeColor = Color.MediumBlue;
+			this.GO_SetOff_bt.ForeColor = Color.Red;
 			this.GO_SetOff_bt.Location = new System.Drawing.Point(178, 82);
 			this.GO_SetOff_bt.Name = "GO_SetOff_bt";
 			this.GO_SetOff_bt.Size = new System.Drawing.Size(62, 28);
@@ -686,7 +686,7 @@ namespace PSW_UsbLogging
 			this.GO_Scom_Send_bt.Click += new System.EventHandler(this.GO_Scom_Send_bt_Click);
 
 			// GO_Scom_History_lst
-			this.GO_Scom_History_lst.Font = new System.Drawing.Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
+			this.GO_Scom_History_lst.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_Scom_History_lst.FormattingEnabled = true;
 			this.GO_Scom_History_lst.Location = new System.Drawing.Point(10, 130);
 			this.GO_Scom_History_lst.Name = "GO_Scom_History_lst";
