@@ -245,8 +245,15 @@ namespace PSW_UsbLogging {
             g_Set_DfNo  = "D" + (dfn + 1).ToString();
         }
 
-        // TEMPORARY stub (issue 5)
-        public void Log_SetCsvForm(string v, string i, string sts) { throw new NotImplementedException(); }
+        // Adds one log record "No,V,I,State" (No = 1..1000 within its file) to the 2000-entry ring.
+        // g_LogBuf_No holds the running record number; g_Log_Number is advanced last.
+        public void Log_SetCsvForm(string v, string i, string sts) {
+            int     p = (int)(g_Log_Number % 2000);
+            g_LogBuf_No[p]  = (g_Log_Number + 1).ToString();
+            g_LogBuf_Dat[p] = (g_Log_Number % 1000 + 1).ToString() + "," + v + "," + i + "," + sts;
+            g_Log_Number++;
+            g_LogNo_Str     = g_Log_Number.ToString();
+        }
 
         private void Make_DataFdName(string dtf) {
             g_SaveFd = "USB_" + dtf;
