@@ -59,6 +59,24 @@ namespace PSW_UsbLogging {
         }
 
         //*******************************************************************************************************************************
+        // 送信コマンド登録 cno:チャンネル(0～) チャンネル指定を付加してユニットのリングへ
+        private void Set_SendCommStr(int uno, int cno, string com) {
+            com = (0 <= com.IndexOf('?')) ? Bk_MakeQry_ChStr(cno, com) : Bk_AddCom_ChStr(cno, com);
+            s_PswDat[uno].Set_ComStr(cno, com);
+        }
+        //*******************************************************************************************************************************
+        private bool Chk_SendCommand(ref string com) {                                      //入力コマンドの整形
+            com = com.Trim();
+            return (0 < com.Length);
+        }
+        //*******************************************************************************************************************************
+        // 本体No.(s_Ret_SelNo)とチャンネル(s_Ret_ChOff)を取得 接続中ならTRUE
+        private bool Chk_AccMemNo(int uno) {
+            s_Ret_ChOff = s_PswDat[uno].g_MemCh;
+            s_Ret_SelNo = uno - s_Ret_ChOff;
+            return s_PswDat[s_Ret_SelNo].g_Open;
+        }
+        //*******************************************************************************************************************************
         private bool Get_SeqMode(int sno) {																		//SEQ.STATEビット取得
             return (0 < (s_PswDat[sno].g_StatusBit & STCODE_PR))? true:false;
         }
@@ -918,6 +936,16 @@ namespace PSW_UsbLogging {
             cmdOpenDlg.CheckFileExists = true;
             cmdOpenDlg.CheckPathExists = true;
             return (cmdOpenDlg.ShowDialog() == DialogResult.OK) ? cmdOpenDlg.FileName.ToString() : "";
+        }
+        //******************************************************************************************
+        //テストモード用csvファイルの選択 -> s_CsvFpath
+        private bool SelDlg_CsvFile() {
+            string fname = OpenDlg_FileName(s_CsvFpath, "csv (*.csv)|*.csv|All (*.*)|*.*", s_SingleOpe_tab[TESTMD_LDWT_FST, s_Language]);
+            if(fname.Length == 0) {
+                return false;
+            }
+            s_CsvFpath = fname;
+            return true;
         }
         //******************************************************************************************
         private string SaveDlg_FileName(string fname, string fil, string title) {

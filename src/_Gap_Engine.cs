@@ -11,10 +11,6 @@ namespace PSW_UsbLogging {
 		private void Bk_Set_TrcMsgStr(int uno, string msg) { throw new NotImplementedException(); }
 		private bool Chk_TrcMsgStr() { return false; }
 		private string Get_TrcMsgStr() { throw new NotImplementedException(); }
-		private void Set_SendCommStr(int uno, int cno, string com) { throw new NotImplementedException(); }
-		private bool Chk_SendCommand(ref string com) { throw new NotImplementedException(); }
-		private bool Chk_AccMemNo(int uno) { return false; }
 		private void s_StwSP_Wait_Start() { }
-		private bool SelDlg_CsvFile() { throw new NotImplementedException(); }
 	}
 }
