@@ -12,13 +12,21 @@ namespace PSW_UsbLogging
         private const Int32 ST_CLOSE_LOG_SAVE   = 0x102;
         private const Int32 ST_OPEN_ST          = 0x200;
         private const Int32 ST_OPEN_IDN         = 0x201;
+        private const Int32 ST_OPEN_SPEC        = 0x203;                    // 定格値 応答待ち
+        private const Int32 ST_OPEN_LFUNC       = 0x205;                    // ロギング機能 応答待ち
+        private const Int32 ST_OPEN_USB         = 0x207;                    // USBモード 応答待ち
         private const Int32 ST_OPEN_FAIL        = 0x2FF;
         private const Int32 ST_SEND_WAIT        = 0x300;
         private const Int32 ST_SEND_CLOSE       = 0x301;
         private const Int32 ST_SEND_COM         = 0x302;
+        private const Int32 ST_SEND_COM_RCV     = 0x303;                    // 問い合わせ 応答待ち
         private const Int32 ST_SEND_MEAS        = 0x304;
+        private const Int32 ST_SEND_MEAS_RCV    = 0x305;                    // 計測値 応答待ち
+        private const Int32 ST_SEND_STS_RCV     = 0x307;                    // ステータス 応答待ち
         private const Int32 ST_SEND_VALR        = 0x308;
+        private const Int32 ST_SEND_VALR_RCV    = 0x309;                    // 設定値 応答待ち
         private const Int32 ST_SEND_TSCK        = 0x30A;
+        private const Int32 ST_SEND_TSCK_RCV    = 0x30B;                    // P/G確認 応答待ち
         private const Int32 ST_LOG_ST           = 1024;
         private const Int32 ST_LOG_QRC          = 1025;
         private const Int32 ST_LOG_CHK          = 1026;
@@ -30,6 +38,7 @@ namespace PSW_UsbLogging
         private const Int32 ST_LOG_CL_MEAS      = 1043;
         private const Int32 ST_LOG_CL_FLASH     = 1045;
         private const Int32 ST_LOG_CL_END       = 1046;
+        private const Int32 ST_LOG_CL_SAVE      = 1047;                     // 通信異常時のファイル保存
         private const Int32 ST_RROG_WAIT        = 1280;
         private const Int32 ST_TS_S_MEM_CHK     = 1281;
         private const Int32 ST_TS_R_MEM_CHK     = 1282;
@@ -72,6 +81,12 @@ namespace PSW_UsbLogging
         private const Int32 STCODE_PR           = 0x4000;                   // Operation bit14 : Program mode
         private const Int32 WAIT_TIME_RCV2      = 10000;                    // [ms] 複数チャンネルの応答待ち、LOAD待ち
         private const string PSW_SYST_PASS      = ":SYST:PASS ON";          // メモリアクセス前のPASSモード設定
+        private const string PSW_QRY_IDN        = "*IDN?";                  // 機種確認
+        private const string PSW_QRY_SPEC       = ":VOLT? MAX;:CURR? MAX";  // 定格値
+        private const string PSW_QRY_LFUNC      = ":SENS:DLOG:FUNC?";       // ロギング機能
+        private const string PSW_QRY_USB        = ":SYST:CONF:USB:MODE?";   // USBモード(F22)
+        private const string PSW_SET_USB        = ":SYST:CONF:USB:MODE 3";
+        private const string PSW_QRY_VALR       = ":VOLT?;:CURR?";          // 設定値読込
 
         private Int32   b_UnitNo;
         private int[]   b_ProcStatus;
@@ -91,10 +106,310 @@ namespace PSW_UsbLogging
         private byte[]  b_CsvBuf488;
         private string[] b_LogMsg_Buf;
         private string[] b_TrcMsg_Buf;
+        private volatile int b_LogMsg_Wp;                                   // リング書込み位置（スレッド側）
+        private volatile int b_LogMsg_Rp;                                   // リング読出し位置（timer1側）
+        private volatile int b_TrcMsg_Wp;
+        private volatile int b_TrcMsg_Rp;
         private volatile bool s_LoggingWait;
         private bool    d_Deb_TraceSend;
         private bool    d_Deb_TraceRcv;
         private bool    d_Deb_TraceMeas;
+
+        // ユニット制御スレッド（BackgroundWorker：コントロールには触れない）
+        //
+        private void Bk_UnitCont_bkw_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e){
+            Int32   c;
+
+            b_TskUnitState = 1;
+            while(b_TskUnitState != 2){
+                Debug_Timer(2);
+                b_TskNow_Sec = DateTime.Now.Second;
+                if(0 < b_GrpRun_Cnt){b_GrpRun_Cnt--;}
+                // 計測中のユニットが有る間はグループのシーケンス開始を待たせる
+                b_MeasEvent = false;
+                for(c=0;c<6;c++){
+                  if(ST_SEND_MEAS <= b_ProcStatus[c] && b_ProcStatus[c] <= ST_SEND_STS_RCV){b_MeasEvent = true;}
+                }
+                for(b_UnitNo=0;b_UnitNo<6;b_UnitNo++){
+                  if(s_PswDat[b_UnitNo].g_UseCh != 1){continue;}
+                  try{
+                    if(s_Psw_If[b_UnitNo].If_ReadScan()==false){
+                      Bk_Set_TimeOutErrMsg(b_UnitNo,b_ProcStatus[b_UnitNo]);
+                      b_ProcStatus[b_UnitNo] = ST_CLOSE_ERR;
+                    }
+                    Bk_Unit_State(ref b_ProcStatus[b_UnitNo],ref s_PswDat[b_UnitNo],ref s_Psw_If[b_UnitNo]);
+                  }catch{
+                    // 応答の解析異常は切断扱い（スレッドを止めない）
+                    Bk_Set_TimeOutErrMsg(b_UnitNo,b_ProcStatus[b_UnitNo]);
+                    b_ProcStatus[b_UnitNo] = ST_CLOSE_ERR;
+                  }
+                }
+                Debug_Timer(3);
+                System.Threading.Thread.Sleep(1);
+            }
+
+            // 終了要求：ロギング中のチャンネルを保存・停止して全ポートを閉じる
+            for(b_UnitNo=0;b_UnitNo<6;b_UnitNo++){
+              if(s_PswDat[b_UnitNo].g_UseCh != 1){continue;}
+              for(c=0;c<s_PswDat[b_UnitNo].g_MaxCh;c++){
+                if(s_PswDat[b_UnitNo].g_LogEnable[c]==false){continue;}
+                s_Psw_If[b_UnitNo].g_LogGetCh = c;
+                Bk_Log_DataFlash(ref s_PswDat[b_UnitNo],ref s_Psw_If[b_UnitNo]);
+                Bk_Psw_SendText(Bk_AddCom_ChStr(c,":SENS:DLOG:STAT 0"));
+              }
+              s_Psw_If[b_UnitNo].Remote_Release("");
+              s_Psw_If[b_UnitNo].If_Close();
+            }
+            b_TskUnitState = 0;
+        }
+
+        // ステート振り分け（[s_State] 上位バイトでグループを選択）
+        //
+        void  Bk_Unit_State(ref Int32 a_ste,ref PswData_cls a_pdat,ref SerialCdcPort a_if){
+            switch(a_ste & 0xFF00){
+              case 0x100:           Bk_State_Close(ref a_ste,ref a_pdat,ref a_if);   break;
+              case 0x200:           Bk_State_Open(ref a_ste,ref a_pdat,ref a_if);    break;
+              case 0x300:           Bk_State_Send(ref a_ste,ref a_pdat,ref a_if);    break;
+              case 0x400:           Bk_State_Logging(ref a_ste,ref a_pdat,ref a_if); break;
+              case 0x500:           // プログラム実行待ちは計測等を止めて応答監視のみ
+                                    if(a_ste==ST_RROG_WAIT){
+                                      Bk_StateSend_Wait(ref a_ste,ref a_pdat,ref a_if,false);
+                                    }else{
+                                      Bk_State_Test(ref a_ste,ref a_pdat,ref a_if);
+                                    }
+                                    break;
+            }
+        }
+
+        // 切断処理用定義（[s_State] index 256:Close Group）
+        //
+        void  Bk_State_Close(ref Int32 a_ste,ref PswData_cls a_pdat,ref SerialCdcPort a_if){
+            Int32   c;
+            switch(a_ste){
+
+              // 通信異常：ポートを閉じてから取得済みデータを保存
+              //
+              case ST_CLOSE_ERR:    a_if.If_Close();
+                                    a_ste   = ST_CLOSE_LOG_SAVE;
+                                    break;
+
+              // 切断要求：ロギング中のチャンネルを取り切ってから切断（1043-1046）
+              //
+              case ST_CLOSE_LOG_SCAN:
+                                    for(c=0;c<a_pdat.g_MaxCh;c++){
+                                      if(a_pdat.g_LogEnable[c]){
+                                        a_if.g_LogGetCh = c;
+                                        a_ste   = ST_LOG_CL_MEAS;
+                                        return;
+                                      }
+                                    }
+                                    a_if.Remote_Release("");
+                                    a_if.If_Close();
+                                    Bk_Set_IdolUnit(ref a_ste,ref a_pdat);
+                                    break;
+
+              case ST_CLOSE_LOG_SAVE:
+                                    for(c=0;c<a_pdat.g_MaxCh;c++){
+                                      if(a_pdat.g_LogEnable[c]){
+                                        a_if.g_LogGetCh = c;
+                                        a_ste   = ST_LOG_CL_SAVE;
+                                        return;
+                                      }
+                                    }
+                                    Bk_Set_IdolUnit(ref a_ste,ref a_pdat);
+                                    break;
+            }
+        }
+
+        // ユニットの全チャンネルを未接続に戻し、接続要求待ちへ
+        //
+        private void Bk_Set_IdolUnit(ref Int32 a_ste,ref PswData_cls a_pdat){
+            for(Int32 c=0;c<a_pdat.g_MaxCh;c++){
+              s_PswDat[b_UnitNo+c].Set_IdolValue();
+            }
+            a_ste   = ST_OPEN_ST;
+        }
+
+        // 接続処理用定義（[s_State] index 512:Open Group）
+        //
+        void  Bk_State_Open(ref Int32 a_ste,ref PswData_cls a_pdat,ref SerialCdcPort a_if){
+            Int32   c;
+            switch(a_ste){
+
+              // 接続要求待ち
+              //
+              case ST_OPEN_ST:      if(a_pdat.g_Req_Open==false){break;}
+                                    a_pdat.g_Req_Open = false;
+                                    if(a_if.Open_ComPort(a_pdat.g_AccComNo)==false){
+                                      Bk_Set_LogMsgStr("7",b_UnitNo,s_Run_Msg[5,s_Language]);
+                                      a_ste   = ST_OPEN_FAIL;
+                                      break;
+                                    }
+                                    a_if.Flush_ReadBuf(true);
+                                    Bk_Psw_SendText(PSW_QRY_IDN);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_OPEN_IDN;
+                                    break;
+
+              // 機種確認
+              //
+              case ST_OPEN_IDN:     if(Bk_StateOpen_Wait(ref a_ste,ref a_if)==false){break;}
+                                    if(a_pdat.Psw_ModelCheck(a_if.Get_IfReceiveStr())==false){
+                                      Bk_Set_LogMsgStr("7",b_UnitNo,s_Run_Msg[5,s_Language]);
+                                      a_ste   = ST_OPEN_FAIL;
+                                      break;
+                                    }
+                                    Bk_Psw_SendText(PSW_QRY_SPEC);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_OPEN_SPEC;
+                                    break;
+
+              // 定格値取得
+              //
+              case ST_OPEN_SPEC:    if(Bk_StateOpen_Wait(ref a_ste,ref a_if)==false){break;}
+                                    if(a_pdat.Psw_SpeckCheck(a_if.Get_IfReceiveStr())==false){
+                                      Bk_Set_LogMsgStr("7",b_UnitNo,s_Run_Msg[6,s_Language]);
+                                      a_ste   = ST_OPEN_FAIL;
+                                      break;
+                                    }
+                                    Bk_Psw_SendText(PSW_QRY_LFUNC);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_OPEN_LFUNC;
+                                    break;
+
+              // ロギング機能確認（無しでも接続は続ける）
+              //
+              case ST_OPEN_LFUNC:   if(Bk_StateOpen_Wait(ref a_ste,ref a_if)==false){break;}
+                                    if(a_pdat.Psw_LoggingFunc(a_if.Get_IfReceiveStr())==false){
+                                      Bk_Set_LogMsgStr("5",b_UnitNo,s_Run_Msg[36,s_Language]);
+                                    }
+                                    Bk_Psw_SendText(PSW_QRY_USB);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_OPEN_USB;
+                                    break;
+
+              // USBモード確認（F22=3以外は設定を変更し、PSW再起動を促して接続しない）
+              //
+              case ST_OPEN_USB:     if(Bk_StateOpen_Wait(ref a_ste,ref a_if)==false){break;}
+                                    if(a_if.Get_IfReceiveStr().Trim()!="3"){
+                                      Bk_Psw_SendText(PSW_SET_USB);
+                                      Bk_Set_LogMsgStr("5",b_UnitNo,s_Run_Msg[33,s_Language]);
+                                      a_ste   = ST_OPEN_FAIL;
+                                      break;
+                                    }
+                                    if(a_pdat.g_LogFunc){Make_DataFolder(b_UnitNo);}
+                                    a_pdat.Set_OpenSuccess();
+                                    for(c=1;c<a_pdat.g_MaxCh;c++){
+                                      s_PswDat[b_UnitNo+c].Set_ChSuccess(a_pdat.g_MdlSerVer,a_pdat.g_ModelName,a_pdat.g_DF_str,a_pdat.g_LogFunc);
+                                    }
+                                    a_ste   = ST_SEND_WAIT;
+                                    break;
+
+              // 接続失敗
+              //
+              case ST_OPEN_FAIL:    a_if.If_Close();
+                                    Bk_Set_IdolUnit(ref a_ste,ref a_pdat);
+                                    break;
+            }
+        }
+
+        // 送信処理用定義（[s_State] index 768:Send Group）
+        //
+        void  Bk_State_Send(ref Int32 a_ste,ref PswData_cls a_pdat,ref SerialCdcPort a_if){
+            Int32   c;
+            Int32   k;
+            string  v;
+            switch(a_ste){
+
+              case ST_SEND_WAIT:    Bk_StateSend_Wait(ref a_ste,ref a_pdat,ref a_if,true);
+                                    break;
+
+              // 切断要求
+              //
+              case ST_SEND_CLOSE:   a_pdat.g_Req_Close = false;
+                                    a_ste   = ST_CLOSE_LOG_SCAN;
+                                    break;
+
+              // 登録コマンド送信（問い合わせの応答はST_SEND_WAITで履歴へ）
+              //
+              case ST_SEND_COM:     v = a_pdat.Get_ComStr();
+                                    Bk_Psw_SendText(v);
+                                    if(0 <= v.IndexOf(":OUTP")){Bk_Chk_OutpCom(v.IndexOf(":OUTP"),ref v);}
+                                    if(v.IndexOf('?') < 0){
+                                      a_ste   = ST_SEND_WAIT;
+                                      break;
+                                    }
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_SEND_COM_RCV;
+                                    break;
+
+              // 利用者の問い合わせは応答が無くても切断しない
+              //
+              case ST_SEND_COM_RCV: if(a_if.Chk_IfStr() || 1000<b_UnitWait[b_UnitNo].ElapsedMilliseconds){
+                                      a_ste   = ST_SEND_WAIT;
+                                    }
+                                    break;
+
+              // 計測値・ステータス取得（1秒毎）
+              //
+              case ST_SEND_MEAS:    Bk_Psw_Send_MeasComm(a_pdat.g_MaxCh);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_SEND_MEAS_RCV;
+                                    break;
+
+              case ST_SEND_MEAS_RCV:
+                                    if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+                                    Bk_Psw_MeasCheck(a_if.Get_IfReceiveStr());
+                                    Bk_Psw_Send_StsComm(a_pdat.g_MaxCh);
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_SEND_STS_RCV;
+                                    break;
+
+              // ロギング中のチャンネルは1回に1チャンネルずつ順にデータ取得（1028,1029）
+              //
+              case ST_SEND_STS_RCV: if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+                                    Bk_Psw_StsCheck(a_if.Get_IfReceiveStr());
+                                    a_ste   = ST_SEND_WAIT;
+                                    for(c=1;c<=a_pdat.g_MaxCh;c++){
+                                      k = (a_if.g_LogGetCh+c) % a_pdat.g_MaxCh;
+                                      if(a_pdat.g_LogEnable[k]){
+                                        a_if.g_LogGetCh   = k;
+                                        a_pdat.g_LogFlash = false;
+                                        a_ste   = ST_LOG_MEAS;
+                                        break;
+                                      }
+                                    }
+                                    break;
+
+              // 設定値読込（g_Req_ValRd は1から始まるチャンネル番号）
+              //
+              case ST_SEND_VALR:    Bk_Psw_SendText(Bk_MakeQry_ChStr(a_pdat.g_Req_ValRd-1,PSW_QRY_VALR));
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_SEND_VALR_RCV;
+                                    break;
+
+              case ST_SEND_VALR_RCV:
+                                    if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+                                    Bk_Psw_ValSetCheck(a_pdat.g_Req_ValRd);
+                                    a_pdat.g_Req_ValRd = 0;
+                                    a_ste   = ST_SEND_WAIT;
+                                    break;
+
+              // P/G確認（テストメモリの有無）
+              //
+              case ST_SEND_TSCK:    Bk_Psw_SendText(PSW_SYST_PASS);
+                                    Bk_Psw_SendText(Bk_Qry_MemStat(s_PswDat[b_UnitNo+a_pdat.g_Tst_SelCh].g_SetTesNo));
+                                    Bk_UnitWait_Start();
+                                    a_ste   = ST_SEND_TSCK_RCV;
+                                    break;
+
+              case ST_SEND_TSCK_RCV:
+                                    if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+                                    Bk_Psw_TestNoCheck(a_pdat.g_Tst_SelCh);
+                                    a_ste   = ST_SEND_WAIT;
+                                    break;
+            }
+        }
 
         // データ取得処理用定義（[s_State] index 1024:Logging Group）
         //
@@ -1035,6 +1350,67 @@ namespace PSW_UsbLogging
           }
           Bk_Set_LogMsgStr("7",uno,msk);
 
+        }
+
+        // 内部変数初期化（SetupInit）
+        //
+        private void Bk_Init_Value(){
+            for(Int32 i=0;i<6;i++){
+              b_UnitWait[i]   = new System.Diagnostics.Stopwatch();
+              b_ProcStatus[i] = ST_OPEN_ST;
+            }
+        }
+
+        // 応答待ち時間の計測開始
+        //
+        private void Bk_UnitWait_Start(){
+            b_UnitWait[b_UnitNo].Reset();
+            b_UnitWait[b_UnitNo].Start();
+        }
+
+        // スレッド停止待ち時間の計測開始（FormClosing）
+        //
+        private void s_StwSP_Wait_Start(){
+            s_Stw_SpWait.Reset();
+            s_Stw_SpWait.Start();
+        }
+
+        // ログメッセージのリング（スレッド -> timer1_Tick）。先頭1文字は出力先コード(LM_*)
+        //
+        private void Bk_Set_LogMsgStr(string code,int uno,string msg){
+            Int32 no = (b_LogMsg_Wp+1) % b_LogMsg_Buf.Length;
+            if(no == b_LogMsg_Rp){return;}                                      // 満杯は捨てる
+            b_LogMsg_Buf[b_LogMsg_Wp] = code+"No "+(uno+1).ToString()+" : "+msg;
+            b_LogMsg_Wp = no;
+        }
+
+        private bool Chk_LogMsgStr(){
+            return (b_LogMsg_Rp != b_LogMsg_Wp);
+        }
+
+        private string Get_LogMsgStr(){
+            string str = b_LogMsg_Buf[b_LogMsg_Rp];
+            b_LogMsg_Rp = (b_LogMsg_Rp+1) % b_LogMsg_Buf.Length;
+            return str;
+        }
+
+        // トレースのリング（スレッド -> timer1_Tick）
+        //
+        private void Bk_Set_TrcMsgStr(int uno,string msg){
+            Int32 no = (b_TrcMsg_Wp+1) % b_TrcMsg_Buf.Length;
+            if(no == b_TrcMsg_Rp){return;}
+            b_TrcMsg_Buf[b_TrcMsg_Wp] = "No "+(uno+1).ToString()+" : "+msg;
+            b_TrcMsg_Wp = no;
+        }
+
+        private bool Chk_TrcMsgStr(){
+            return (b_TrcMsg_Rp != b_TrcMsg_Wp);
+        }
+
+        private string Get_TrcMsgStr(){
+            string str = b_TrcMsg_Buf[b_TrcMsg_Rp];
+            b_TrcMsg_Rp = (b_TrcMsg_Rp+1) % b_TrcMsg_Buf.Length;
+            return str;
         }
     }
 }
