@@ -74,7 +74,7 @@ namespace PSW_UsbLogging {
         private bool Chk_AccMemNo(int uno) {
             s_Ret_ChOff = s_PswDat[uno].g_MemCh;
             s_Ret_SelNo = uno - s_Ret_ChOff;
-            return s_PswDat[s_Ret_SelNo].g_Open;
+            return (0 < s_PswDat[s_Ret_SelNo].g_ModelName.Length);
         }
         //*******************************************************************************************************************************
         private bool Get_SeqMode(int sno) {																		//SEQ.STATEビット取得
