@@ -387,6 +387,8 @@ namespace PSW_UsbLogging
 			int max = (2 <= s_PswDat[sno].g_UseCh) ? 0 : UR_Get_MaxCh();
 			if( UR_Chk_Connect(sno, Math.Max(max, 1)) )	return;
 			string dtf = UR_UEdit_DtA_nud.Value.ToString("000") + "_" + UR_UEdit_DtB_nud.Value.ToString("000");
+			// Mono は1文字だけの入力を Value に反映しないことがあるので、表示中の値を使う
+			UR_Set_NudStr(UR_UEdit_ComPort_nud, UR_UEdit_ComPort_nud.Text);
 			UR_SetDtFolder(sno, dtf, max, UR_UEdit_ComPort_nud.Value.ToString("0"));
 			UR_Update_Display();
 		}
