@@ -230,6 +230,9 @@ namespace PSW_UsbLogging
 				if( UR_UnitSet_dgv[0, row].Style.BackColor != bk )
 				{
 					UR_UnitSet_dgv[0, row].Style.BackColor = UR_Uinfo_DF_dgv[0, row].Style.BackColor = bk;
+					// Mono はスタイルの変更だけでは再描画しない
+					UR_UnitSet_dgv.InvalidateCell(0, row);
+					UR_Uinfo_DF_dgv.InvalidateCell(0, row);
 				}
 				if( !pdat.g_Set_DfNo.Equals(UR_Uinfo_DF_dgv[1, row].Value) )	UR_Uinfo_DF_dgv[1, row].Value = pdat.g_Set_DfNo;
 				if( !pdat.g_MdlSerVer.Equals(UR_Uinfo_DF_dgv[2, row].Value) )	UR_Uinfo_DF_dgv[2, row].Value = pdat.g_MdlSerVer;
