@@ -5,10 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 namespace PSW_UsbLogging {
 	public partial class MainForm {
-		private void ApiEnd_StrAnalysr(string line) { }
-		private void FileWrite_ChkInt(string key, int idx, int val, int def, StreamWriter w) { }
-		private void FileWrite_ChkInt(string key, int idx1, int idx2, int val, int def, StreamWriter w) { }
-		private void FileWrite_ChkBol(string key, int idx, bool val, StreamWriter w) { }
 		private void Set_LogMessage(int code, string msg) { }
 		private void Set_TrcMessage(string msg) { }
 		private void LogFile_Save(int sel, ListBox lst) { }

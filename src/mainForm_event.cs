@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
@@ -641,6 +642,7 @@ namespace PSW_UsbLogging
 			return "";
 		}
 		//----------------------------------------------------------------
+		//----------------------------------------------------------------
 		// [All]
 		private void ApiEnd_Save()
 		{
@@ -728,6 +730,19 @@ namespace PSW_UsbLogging
 				if ( win != null ) win.Close();
 			}
 		}
+		// 既定値と同じなら書かない (読込時は既定値のまま)
+		private void FileWrite_ChkInt( string key, int idx, int val, int def, StreamWriter w )
+		{
+			if ( val != def ) w.WriteLine( key + "\t" + idx.ToString() + "\t" + val.ToString() );
+		}
+		private void FileWrite_ChkInt( string key, int idx1, int idx2, int val, int def, StreamWriter w )
+		{
+			if ( val != def ) w.WriteLine( key + "\t" + idx1.ToString() + "\t" + idx2.ToString() + "\t" + val.ToString() );
+		}
+		private void FileWrite_ChkBol( string key, int idx, bool val, StreamWriter w )
+		{
+			w.WriteLine( key + "\t" + idx.ToString() + "\t" + Get_Bool2Str( val ) );
+		}
 		//----------------------------------------------------------------
 		// [Cal] Initialize(): Form Show前
 		private void ApiEnd_Load( int sel )
@@ -756,6 +771,70 @@ namespace PSW_UsbLogging
 				if ( rdr != null ) rdr.Close();
 			}
 		}
+		// 1行解析 "KEY\tIDX\tVAL" ("GCD","WVL"..: "KEY\tIDX1\tIDX2\tVAL")
+		// 範囲外の添字や不正な行は無視し、値は配列/コントロールの範囲に収める
+		private void ApiEnd_StrAnalysr( string line )
+		{
+			string[] itm = line.Split( '\t' );
+			try {
+				int idx = int.Parse( itm[1] );
+				string str = itm[2];
+				int val;
+				int.TryParse( str, out val );		// 4項目の行では str がIDX2
+				bool bol = Get_Str2Bool( str );
+				switch ( itm[0] ) {
+				case "CSV":	s_CsvFpath = str;	break;
+				case "DTA":	UR_UEdit_DtA_nud.Value = Get_LimNud( val, UR_UEdit_DtA_nud );	break;
+				case "DTB":	UR_UEdit_DtB_nud.Value = Get_LimNud( val, UR_UEdit_DtB_nud );	break;
+				case "CMP":	UR_UEdit_ComPort_nud.Value = Get_LimNud( val, UR_UEdit_ComPort_nud );	break;
+				case "RMX":	(new RadioButton[]{ UR_UEdit_MaxCh_1_rb, UR_UEdit_MaxCh_2_rb, UR_UEdit_MaxCh_3_rb })[ Get_LimVal( val, 1, 3 ) - 1 ].Checked = true;	break;
+				case "RDF":	(new RadioButton[]{ UR_DF_D1_rd, UR_DF_D2_rd, UR_DF_D3_rd })[ Get_LimVal( val, 0, 2 ) ].Checked = true;	break;
+				case "PUS":	s_IO_SelUnit_no = Get_LimVal( val, 0, UnitMax - 1 );	break;
+				// Individual Option
+				case "PSV":	s_PswDat[idx].g_SetVolt = str;	break;
+				case "PSC":	s_PswDat[idx].g_SetCurr = str;	break;
+				case "PSS":	s_PswDat[idx].g_SetSample = str;	break;
+				case "POH":	s_PswDat[idx].g_SetOffH = Get_LimNud( val, IO_Cpnl_ActHour_nud );	break;
+				case "POM":	s_PswDat[idx].g_SetOffM = Get_LimNud( val, IO_Cpnl_ActMin_nud );	break;
+				case "POL":	s_PswDat[idx].g_SetOffLog = bol;	break;
+				case "PTN":	s_PswDat[idx].g_SetTesNo = Get_LimNud( val, IO_Cpnl_TmdNo_nud );	break;
+				case "PLL":	s_PswDat[idx].g_SetLogLast = bol;	break;
+				// Group
+				case "GSN":	s_GO_SelGrp_no = Get_LimVal( val, 0, 2 );	break;
+				case "GCA":	GO_Cont_AllUnit_chk.Checked = bol;	break;
+				case "GTM":	s_GO_TestMode_bol[idx] = bol;	break;
+				case "GCN":	s_GO_SelColNo_int[idx] = Get_LimVal( val, 0, s_GO_SelCol_bt.Length - 1 );	break;
+				case "GCD":	s_GO_SelRowNo_int[idx, int.Parse( str )] = int.Parse( itm[3] );	break;
+				case "GSV":	s_GO_SetVolt_str[idx] = str;	break;
+				case "GSC":	s_GO_SetCurr_str[idx] = str;	break;
+				case "GLS":	s_GO_LogSamp_str[idx] = str;	break;
+				case "GAH":	s_GO_ActHour_int[idx] = Get_LimNud( val, GO_ActHour_nud );	break;
+				case "GAM":	s_GO_ActMin_int[idx] = Get_LimNud( val, GO_ActMin_nud );	break;
+				// WaveView (WND はプロット数で保存)
+				case "WSM":	s_WL_Select_Mem = Get_LimVal( val, 0, WL_MEMORY_MAX - 1 );	break;
+				case "WUS":	s_WL_Mem_UnitBit[idx] = long.Parse( str );	break;
+				case "WND":	s_WL_Mem_NumData[idx] = Math.Max( 0, Array.IndexOf( s_WL_Coff_Xplot, val ) );	break;
+				case "WIR":	s_WL_Mem_ItemRd[idx] = Get_LimVal( val, 0, s_WL_DispItem_rb.Length - 1 );	break;
+				case "WOR":	s_WL_Mem_OutRange[idx] = Get_LimVal( val, 0, s_WL_Set_OutRng[ s_WL_Mem_NumData[idx] ] );	break;
+				case "WEN":	s_WL_Mem_Emphasis[idx] = Get_LimNud( val, WL_EmphasisNo_nud );	break;
+				case "WVR":	s_WL_Mem_VrngRd[idx] = Get_LimVal( val, 0, s_WL_Vrng_rb.Length - 1 );	break;
+				case "WCR":	s_WL_Mem_CrngRd[idx] = Get_LimVal( val, 0, s_WL_Crng_rb.Length - 1 );	break;
+				case "WVL":	s_WL_Mem_VrngLtxt[idx, int.Parse( str )] = itm[3];	break;
+				case "WVH":	s_WL_Mem_VrngHtxt[idx, int.Parse( str )] = itm[3];	break;
+				case "WCL":	s_WL_Mem_CrngLtxt[idx, int.Parse( str )] = itm[3];	break;
+				case "WCH":	s_WL_Mem_CrngHtxt[idx, int.Parse( str )] = itm[3];	break;
+				case "WUC":	WL_Set_UnitColor( idx, Color.FromArgb( val ) );	break;
+				// Log Message
+				case "CLL":	CL_Language_cmb.SelectedIndex = Get_LimVal( val, 0, CL_Language_cmb.Items.Count - 1 );	break;
+				}
+			} catch {
+			}
+		}
+		// 値を min～max に収める
+		private int Get_LimVal( int val, decimal min, decimal max )
+		{ return (int)Math.Max( min, Math.Min( max, val ) ); }
+		private int Get_LimNud( int val, NumericUpDown nud )
+		{ return Get_LimVal( val, nud.Minimum, nud.Maximum ); }
 
 	}
 }		// namespace PSW_UsbLogging
