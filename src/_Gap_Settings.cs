@@ -5,11 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 namespace PSW_UsbLogging {
 	public partial class MainForm {
-		private void Set_LogMessage(int code, string msg) { }
-		private void Set_TrcMessage(string msg) { }
-		private void LogFile_Save(int sel, ListBox lst) { }
-		private void LogFile_Load(int sel, ListBox lst) { }
-		private void DebManual_ChkFile() { }
 		private void CL_Update_Display() { }
 		private void CL_Language_cmb_SelectedIndexChanged(object sender, EventArgs e) { }
 		private void CL_MassLog_bt_Click(object sender, EventArgs e) { }

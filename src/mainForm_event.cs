@@ -187,6 +187,22 @@ namespace PSW_UsbLogging
 				Set_LogMessage( cno, lmg.Substring( 1 ) );
 			}
 		}
+		// 時刻付きでメッセージログ/エラーログ/ワーニングリストへ (code: LM_LOG|LM_ERR|LM_STS)
+		private void Set_LogMessage( int code, string msg )
+		{
+			// 各ログは最新 LOG_LINE_MAX 行まで
+			if ( LOG_LINE_MAX <= CL_MassLog_lst.Items.Count ) CL_MassLog_lst.Items.RemoveAt( 0 );
+			if ( LOG_LINE_MAX <= CL_ErrLog_lst.Items.Count ) CL_ErrLog_lst.Items.RemoveAt( 0 );
+			// 空文字は区切りの空行
+			Deb_SetLog_Message( code, (msg.Length == 0) ? "" : DateTime.Now.ToString( "yy/MM/dd  HH:mm:ss | " ), msg );
+		}
+		// 時刻(msec)付きでDebug Traceリストへ
+		private void Set_TrcMessage( string msg )
+		{
+			if ( LOG_LINE_MAX <= CL_DebTrace_lst.Items.Count ) CL_DebTrace_lst.Items.RemoveAt( 0 );
+			CL_DebTrace_lst.Items.Add( DateTime.Now.ToString( "HH:mm:ss.fff | " ) + msg );
+			CL_DebTrace_lst.SelectedIndex = CL_DebTrace_lst.Items.Count - 1;
+		}
 		//----------------------------------------------------------------
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -642,6 +658,38 @@ namespace PSW_UsbLogging
 			return "";
 		}
 		//----------------------------------------------------------------
+		// ListBoxの全行をファイルへ (sel: Get_SystemFileName)
+		private void LogFile_Save( int sel, ListBox lst )
+		{
+			try {
+				string[] lns = new string[ lst.Items.Count ];
+				lst.Items.CopyTo( lns, 0 );
+				File.WriteAllLines( Get_SystemFileName( sel ), lns, Encoding.UTF8 );
+			} catch {
+			}
+		}
+		// ファイルからListBoxへ (無ければ何もしない)
+		private void LogFile_Load( int sel, ListBox lst )
+		{
+			string fpath = Get_SystemFileName( sel );
+			if ( !File.Exists( fpath ) ) return;
+			try {
+				lst.Items.AddRange( File.ReadAllLines( fpath, Encoding.UTF8 ) );
+				lst.SelectedIndex = lst.Items.Count - 1;
+			} catch {
+			}
+		}
+		// DebManu.stg を CL_DebManu_chk に合わせる (有れば次回起動はDebug Manual)
+		private void DebManual_ChkFile()
+		{
+			string fdeb = Get_SystemFileName( 4 );
+			if ( !CL_DebManu_chk.Checked ) {
+				Delete_ExistsFiles( fdeb );
+			} else if ( !File.Exists( fdeb ) ) {
+				// 設定ファイルの写しを ApiEnd_Load(S_Deploy.ERASE) で読む
+				SystemIOFileCopy( Get_SystemFileName( 0 ), fdeb );
+			}
+		}
 		//----------------------------------------------------------------
 		// [All]
 		private void ApiEnd_Save()
