@@ -1009,6 +1009,86 @@ namespace PSW_UsbLogging
             CL_Deb_LogSet_bt.Enabled = s_DebManual;
         }
 
+        private void CL_Update_Display()
+        {
+            // Debug表示中は最大時間を表示
+            if (Dbug_View_gb.Visible) Debug_Timer(1);
+        }
+
+        private void CL_Language_cmb_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Update_Language();
+        }
+
+        private void CL_MassLog_bt_Click(object sender, EventArgs e)
+        {
+            CL_MassLog_lst.Items.Clear();
+        }
+
+        private void CL_ErrLog_bt_Click(object sender, EventArgs e)
+        {
+            CL_ErrLog_lst.Items.Clear();
+        }
+
+        // 初期設定: "Initial Settings : Single" + 宜しいですか？
+        private bool CL_Init_ChkMessage(object sender)
+        {
+            return YesNo_ChkMessageBox(CL_Init_Set_lbl.Text + " : " + ((Button)sender).Text);
+        }
+
+        private void CL_Init_Single_bt_Click(object sender, EventArgs e)
+        {
+            if (!CL_Init_ChkMessage(sender)) return;
+            for (int uno = 0; uno < s_PswDat.Length; uno++) s_PswDat[uno].Set_Default_Single();
+        }
+
+        private void CL_Init_Group_bt_Click(object sender, EventArgs e)
+        {
+            if (CL_Init_ChkMessage(sender)) GO_Set_DefaultVal();
+        }
+
+        private void CL_Init_Waveform_bt_Click(object sender, EventArgs e)
+        {
+            if (CL_Init_ChkMessage(sender)) WL_Default_Set();
+        }
+
+        // 隠しDebugパネルの表示切替
+        private void CL_Ver_lbl_DoubleClick(object sender, EventArgs e)
+        {
+            Dbug_View_gb.Visible = Dbug_Msec_txt.Visible = !Dbug_View_gb.Visible;
+        }
+
+        private void CL_Deb_TraceView_chk_CheckedChanged(object sender, EventArgs e)
+        {
+            CL_DebTrace_lst.Visible = CL_Deb_TraceView_chk.Checked;
+        }
+
+        private void CL_Deb_TraceCom_chk_CheckedChanged(object sender, EventArgs e)
+        {
+            d_Deb_TraceSend = CL_Deb_TraceCom_chk.Checked;
+        }
+
+        private void CL_Deb_TraceRcv_chk_CheckedChanged(object sender, EventArgs e)
+        {
+            d_Deb_TraceRcv = CL_Deb_TraceRcv_chk.Checked;
+        }
+
+        private void CL_Deb_TraceMeas_chk_CheckedChanged(object sender, EventArgs e)
+        {
+            d_Deb_TraceMeas = CL_Deb_TraceMeas_chk.Checked;
+        }
+
+        private void CL_Deb_TraceClear_bt_Click(object sender, EventArgs e)
+        {
+            CL_DebTrace_lst.Items.Clear();
+        }
+
+        // Traceリストを DebTrace_yyMMdd_HHmmss.txt へ
+        private void CL_Deb_LogSave_bt_Click(object sender, EventArgs e)
+        {
+            LogFile_Save(5, CL_DebTrace_lst);
+        }
+
         #endregion
     }
 }
