@@ -564,6 +564,30 @@ public partial class MainForm : Form {
 		}
 		WL_SelUnit_dgv[col, row].Style.BackColor = WL_SelUnit_dgv[col, row].Style.SelectionBackColor = cor;
 	}
+	// ユニット番号セルの背景色コード (UNIT_SEND_BK)
+	private int Get_UnitNoBk_Code(int uno) {
+		int uch = s_PswDat[uno].g_UseCh;
+		bool con = (0 < s_PswDat[uno].g_MdlSerVer.Length);
+		if(uch == 0)	return (int)UNIT_SEND_BK.NONE;		// 未登録
+		if(2 <= uch)	return (int)(con? UNIT_SEND_BK.RESV_ON: UNIT_SEND_BK.RESV_OFF);	// 予約Ch
+		int st = b_ProcStatus[uno];
+		if(st < ST_OPEN_ST)	return (int)UNIT_SEND_BK.READY_ALW_OFF;		// 切断処理中
+		if(st < ST_SEND_WAIT && st != ST_OPEN_ST)	return (int)UNIT_SEND_BK.READY_ALW_ON;	// 接続処理中
+		return (int)(con? UNIT_SEND_BK.READY_ON: UNIT_SEND_BK.READY_OFF);
+	}
+	private Color Get_UniNoBk_Color(int code) {
+		switch(code) {
+		case (int)UNIT_SEND_BK.READY_ON:	return Color.FromArgb(255, 255, 235);	// Cream
+		case (int)UNIT_SEND_BK.READY_OFF:	return Color.MistyRose;
+		case (int)UNIT_SEND_BK.READY_ALW:
+		case (int)UNIT_SEND_BK.READY_ALW_OFF:	return Color.Gainsboro;
+		case (int)UNIT_SEND_BK.READY_ALW_ON:	return Color.LightGray;
+		case (int)UNIT_SEND_BK.RESV_ON:		return Color.FromArgb(215, 255, 255);
+		case (int)UNIT_SEND_BK.RESV_OFF:
+		case (int)UNIT_SEND_BK.RESV_AUTO:	return Color.FromArgb(215, 255, 215);
+		}
+		return Color.White;
+	}
 	private void WL_Update_DivTime() {
 		double xplt = s_WL_Coff_Xdot[s_WL_Mem_NumData[s_WL_Select_Mem]];
 		for(int uno=0; uno<AU_MAX_UNIT; uno++) {
