@@ -227,6 +227,7 @@ namespace PSW_UsbLogging
 					int clm = row%IO_UnitSel_dgv.ColumnCount;
 					int num = row/IO_UnitSel_dgv.ColumnCount;
 					IO_UnitSel_dgv[clm, num].Style.BackColor = Get_UniNoBk_Color(back_no);
+					IO_UnitSel_dgv.InvalidateCell(clm, num);	// Mono はスタイルの変更だけでは再描画しない
 				}
 			}
 			
