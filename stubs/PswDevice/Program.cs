@@ -38,6 +38,7 @@ namespace PswDevice
         public long NextSample;
         public string ProgName = "1";               // selected test memory
         public bool ProgRun;                        // :PROG:STAT RUN (program mode)
+        public bool Paused;                         // sequence paused (set by a test); :PROG:SEQ RUN continues it
         public long LoadUntil, SeqStart = -1;       // ms on the unit's clock; SeqStart -1 = sequence not running
         public int Steps;
     }
@@ -255,8 +256,9 @@ namespace PswDevice
             case "PROG:SEQ?":           return Each(cs, c => Seq(c, now));
             case "PROG:SEQ":
                 foreach (Channel c in cs) {
-                    if (arg == "STOP") c.SeqStart = -1;
+                    if (arg == "STOP") { c.SeqStart = -1; c.Paused = false; }
                     else if (arg != "RUN") throw new FormatException();
+                    else if (c.Paused) c.Paused = false;
                     else if (!Seq(c, now).StartsWith("WAIT")) return Error("-221,\"Settings conflict\"");
                     else c.SeqStart = now;
                 }
@@ -289,11 +291,12 @@ namespace PswDevice
         }
 
         // Program: LOAD for LoadMs after :PROG:STAT RUN, then WAIT; :PROG:SEQ RUN runs its steps (1 cycle)
-        // and ends back in WAIT; STOP while not in program mode.
+        // and ends back in WAIT (PAUSE while Paused); STOP while not in program mode.
         static string Seq(Channel c, long now)
         {
             if (!c.ProgRun) return "STOP,0,0";
             if (now < c.LoadUntil) return "LOAD,0,0";
+            if (c.Paused) return "PAUSE," + ((now - c.SeqStart) / StepMs + 1) + ",1";
             if (0 <= c.SeqStart && now - c.SeqStart < (long)c.Steps * StepMs) return "RUN," + ((now - c.SeqStart) / StepMs + 1) + ",1";
             c.SeqStart = -1;
             return "WAIT,0,0";
