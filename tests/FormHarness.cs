@@ -20,6 +20,7 @@ namespace PSW_UsbLogging {
         public readonly MainForm Form;
         DialogResult answer = DialogResult.Yes;
         public string LastDialog = "";                      // text of the last message box answered
+        public string FileName;                             // file the next file dialog opens (then null)
 
         // Runs body on an STA thread and rethrows what it throws.
         public static void Run(Action body) {
@@ -70,11 +71,27 @@ namespace PSW_UsbLogging {
         void AnswerDialogs() {
             foreach(Form f in Application.OpenForms) {
                 if(f == Form || !f.Modal) continue;
+                if(FileName != null && OpenFile(f)) return;
                 var fi = f.GetType().GetField("msgbox_text", Any);
                 LastDialog = fi != null ? (string)fi.GetValue(f) : f.Text;
                 f.DialogResult = f.AcceptButton == null && f.CancelButton == null ? DialogResult.OK : answer;
                 return;
             }
+        }
+
+        // Types FileName into a file dialog's name box (its only editable combo box) and presses Open.
+        bool OpenFile(Control c) {
+            foreach(Control k in c.Controls) {
+                var box = k as ComboBox;
+                if(box != null && box.DropDownStyle == ComboBoxStyle.DropDown) {
+                    box.Text = FileName;
+                    FileName = null;
+                    box.FindForm().AcceptButton.PerformClick();
+                    return true;
+                }
+                if(OpenFile(k)) return true;
+            }
+            return false;
         }
 
         public void Pump(int ms) {
