@@ -374,6 +374,7 @@ public partial class MainForm : Form {
 			// would show the default highlight.
 			if(uno == 0)
 				AU_UnitSts_T_dgv[0, uno].Style.SelectionBackColor = Get_UniNoBk_Color(code);
+			AU_UnitSts_T_dgv.InvalidateCell(0, uno);	// Mono はスタイルの変更だけでは再描画しない
 		}
 	}
 	private void AU_SetCell_Data(int col, int no, string msg) {
@@ -395,8 +396,10 @@ public partial class MainForm : Form {
 			int uno = no - mch;
 			if(s_PswDat[uno].g_LogEnable[mch])	col = s_ColorBk_Log;
 		}
-		if(AU_UnitSts_T_dgv[7, row].Style.BackColor != col)
+		if(AU_UnitSts_T_dgv[7, row].Style.BackColor != col) {
 			AU_UnitSts_T_dgv[7, row].Style.BackColor = col;
+			AU_UnitSts_T_dgv.InvalidateCell(7, row);
+		}
 	}
 	// ================================================== LogPage
 	private void WL_Init_Table() {
@@ -544,6 +547,7 @@ public partial class MainForm : Form {
 		int col = uno / 6 * 4;
 		int row = uno % 6;
 		WL_SelUnit_dgv[col, row].Style.ForeColor = WL_SelUnit_dgv[col, row].Style.SelectionForeColor = cor;
+		WL_SelUnit_dgv.InvalidateCell(col, row);	// Mono はスタイルの変更だけでは再描画しない
 	}
 	private void WL_Set_UnitBkColor(int uno, int code) {
 		// Unitセルの選択背景色変更
@@ -563,6 +567,7 @@ public partial class MainForm : Form {
 		default:				cor = s_ColorBk_Log;	break;
 		}
 		WL_SelUnit_dgv[col, row].Style.BackColor = WL_SelUnit_dgv[col, row].Style.SelectionBackColor = cor;
+		WL_SelUnit_dgv.InvalidateCell(col, row);
 	}
 	// ユニット番号セルの背景色コード (UNIT_SEND_BK)
 	private int Get_UnitNoBk_Code(int uno) {

@@ -306,6 +306,7 @@ namespace PSW_UsbLogging
 					// to match and the highlight does not hide the code colour.
 					if (0 == cnt)
 						GO_GrpData_dgv[0, cnt].Style.SelectionBackColor = Get_UniNoBk_Color(code);
+					GO_GrpData_dgv.InvalidateCell(0, cnt);	// Mono はスタイルの変更だけでは再描画しない
 				}
 
 				chkno <<= 1;
@@ -324,7 +325,10 @@ namespace PSW_UsbLogging
 		{
 			var newcolor = flg ? GO_SelCol_All_bt.BackColor : Color.White;
 			if (GO_GrpData_dgv[1, row].Style.BackColor != newcolor)
+			{
 				GO_GrpData_dgv[1, row].Style.BackColor = newcolor;
+				GO_GrpData_dgv.InvalidateCell(1, row);
+			}
 		}
 
 		private void GO_SetNumLog_BackColor(bool flg, int no, int row)
@@ -340,7 +344,10 @@ namespace PSW_UsbLogging
 			}
 
 			if (GO_GrpData_dgv[8, row].Style.BackColor != newcolor)
+			{
 				GO_GrpData_dgv[8, row].Style.BackColor = newcolor;
+				GO_GrpData_dgv.InvalidateCell(8, row);
+			}
 		}
 
 		private void GO_TestMode_chk_CheckedChanged(object sender, EventArgs e)
