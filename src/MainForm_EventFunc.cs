@@ -333,7 +333,8 @@ public partial class MainForm : Form {
 	}
 	// ================================================== AllUnitPage
 	private void AU_Init_Table() {
-		Create_DefDgv(13, AU_MAX_UNIT, AU_MAX_UNIT, false, AU_UnitSts_T_dgv);
+		// Mono は行に収まりきらない文字を描かない (9.75pt は 18 から)
+		Create_DefDgv(18, AU_MAX_UNIT, AU_MAX_UNIT, false, AU_UnitSts_T_dgv);
 		d_AU_UnitSts_T_str = new string [AU_UnitSts_T_dgv.ColumnCount, AU_MAX_UNIT];
 		Create_StrArray2(ref d_AU_UnitSts_T_str);
 
