@@ -542,6 +542,7 @@ public partial class MainForm : Form {
 		s_Gr_Update = true;
 	}
 	private void WL_Set_UnitColor(int uno, Color cor) {
+		cor = Color.FromArgb(255, cor);	// 0xRRGGBB は透明 (α=0): Mono は透明の文字を描かない
 		s_Log_UnitColor[uno] = cor;	// Unit文字色
 		byte r = cor.R, g = cor.G, b = cor.B;
 		s_Log_UnitBrush[uno] = new SolidBrush(Color.FromArgb(r, g, b));	// Graph文字色
