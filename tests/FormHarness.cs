@@ -20,6 +20,9 @@ namespace PSW_UsbLogging {
         public readonly MainForm Form;
         DialogResult answer = DialogResult.Yes;
         public string LastDialog = "";                      // text of the last message box answered
+        // While set, answers the next modal dialogs itself (returns true when it has): gets the
+        // dialog's form and, for a common dialog (file, colour), the dialog (Mono keeps it as "owner").
+        public Func<Form, CommonDialog, bool> OnDialog;
 
         // Runs body on an STA thread and rethrows what it throws.
         public static void Run(Action body) {
@@ -70,11 +73,34 @@ namespace PSW_UsbLogging {
         void AnswerDialogs() {
             foreach(Form f in Application.OpenForms) {
                 if(f == Form || !f.Modal) continue;
+                var own = f.GetType().GetField("owner", Any);
+                if(OnDialog != null && OnDialog(f, own == null ? null : own.GetValue(f) as CommonDialog)) return;
                 var fi = f.GetType().GetField("msgbox_text", Any);
                 LastDialog = fi != null ? (string)fi.GetValue(f) : f.Text;
                 f.DialogResult = f.AcceptButton == null && f.CancelButton == null ? DialogResult.OK : answer;
                 return;
             }
+        }
+
+        // Types name into a file dialog's name box and opens it (for OnDialog).
+        public static bool OpenFile(Form f, string name) {
+            foreach(Control c in f.Controls) {
+                var box = c as ComboBox;
+                if(box == null || box.DropDownStyle != ComboBoxStyle.DropDown) continue;
+                box.Text = name;
+                ((Button)f.AcceptButton).PerformClick();
+                return true;
+            }
+            return false;
+        }
+        // Puts value into cell (col, row) of a grid as its current cell, then runs the handler named
+        // (the grid's end-edit handler), if any.
+        public void Cell(string grid, int col, int row, object value, string handler = null) {
+            var g = Get<DataGridView>(grid);
+            g.CurrentCell = g[col, row];
+            g[col, row].Value = value;
+            if(handler != null) Call(handler, g, new DataGridViewCellEventArgs(col, row));
+            Pump(50);
         }
 
         public void Pump(int ms) {
