@@ -333,7 +333,8 @@ public partial class MainForm : Form {
 	}
 	// ================================================== AllUnitPage
 	private void AU_Init_Table() {
-		Create_DefDgv(13, AU_MAX_UNIT, AU_MAX_UNIT, false, AU_UnitSts_T_dgv);
+		// Mono は行に収まりきらない文字を描かない (9.75pt は 18 から)
+		Create_DefDgv(18, AU_MAX_UNIT, AU_MAX_UNIT, false, AU_UnitSts_T_dgv);
 		d_AU_UnitSts_T_str = new string [AU_UnitSts_T_dgv.ColumnCount, AU_MAX_UNIT];
 		Create_StrArray2(ref d_AU_UnitSts_T_str);
 
@@ -374,6 +375,7 @@ public partial class MainForm : Form {
 			// would show the default highlight.
 			if(uno == 0)
 				AU_UnitSts_T_dgv[0, uno].Style.SelectionBackColor = Get_UniNoBk_Color(code);
+			AU_UnitSts_T_dgv.InvalidateCell(0, uno);	// Mono はスタイルの変更だけでは再描画しない
 		}
 	}
 	private void AU_SetCell_Data(int col, int no, string msg) {
@@ -395,8 +397,10 @@ public partial class MainForm : Form {
 			int uno = no - mch;
 			if(s_PswDat[uno].g_LogEnable[mch])	col = s_ColorBk_Log;
 		}
-		if(AU_UnitSts_T_dgv[7, row].Style.BackColor != col)
+		if(AU_UnitSts_T_dgv[7, row].Style.BackColor != col) {
 			AU_UnitSts_T_dgv[7, row].Style.BackColor = col;
+			AU_UnitSts_T_dgv.InvalidateCell(7, row);
+		}
 	}
 	// ================================================== LogPage
 	private void WL_Init_Table() {
@@ -538,12 +542,14 @@ public partial class MainForm : Form {
 		s_Gr_Update = true;
 	}
 	private void WL_Set_UnitColor(int uno, Color cor) {
+		cor = Color.FromArgb(255, cor);	// 0xRRGGBB は透明 (α=0): Mono は透明の文字を描かない
 		s_Log_UnitColor[uno] = cor;	// Unit文字色
 		byte r = cor.R, g = cor.G, b = cor.B;
 		s_Log_UnitBrush[uno] = new SolidBrush(Color.FromArgb(r, g, b));	// Graph文字色
 		int col = uno / 6 * 4;
 		int row = uno % 6;
 		WL_SelUnit_dgv[col, row].Style.ForeColor = WL_SelUnit_dgv[col, row].Style.SelectionForeColor = cor;
+		WL_SelUnit_dgv.InvalidateCell(col, row);	// Mono はスタイルの変更だけでは再描画しない
 	}
 	private void WL_Set_UnitBkColor(int uno, int code) {
 		// Unitセルの選択背景色変更
@@ -563,6 +569,7 @@ public partial class MainForm : Form {
 		default:				cor = s_ColorBk_Log;	break;
 		}
 		WL_SelUnit_dgv[col, row].Style.BackColor = WL_SelUnit_dgv[col, row].Style.SelectionBackColor = cor;
+		WL_SelUnit_dgv.InvalidateCell(col, row);
 	}
 	// ユニット番号セルの背景色コード (UNIT_SEND_BK)
 	private int Get_UnitNoBk_Code(int uno) {

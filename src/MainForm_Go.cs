@@ -124,9 +124,7 @@ namespace PSW_UsbLogging
 		{
 			for (int cnt = 0; cnt < 3; cnt++)
 			{
-				// This indexes by the current group, not cnt, so only one entry is cleared on each
-				// pass.
-				s_GO_TestMode_bol[s_GO_SelGrp_no] = false;
+				s_GO_TestMode_bol[cnt] = false;
 				s_GO_SelColNo_int[cnt] = 0;
 				for (int col = 0; col < s_GO_SelRowNo_int.GetLength(1); col++)
 					s_GO_SelRowNo_int[cnt, col] = 0;
@@ -308,6 +306,7 @@ namespace PSW_UsbLogging
 					// to match and the highlight does not hide the code colour.
 					if (0 == cnt)
 						GO_GrpData_dgv[0, cnt].Style.SelectionBackColor = Get_UniNoBk_Color(code);
+					GO_GrpData_dgv.InvalidateCell(0, cnt);	// Mono はスタイルの変更だけでは再描画しない
 				}
 
 				chkno <<= 1;
@@ -326,7 +325,10 @@ namespace PSW_UsbLogging
 		{
 			var newcolor = flg ? GO_SelCol_All_bt.BackColor : Color.White;
 			if (GO_GrpData_dgv[1, row].Style.BackColor != newcolor)
+			{
 				GO_GrpData_dgv[1, row].Style.BackColor = newcolor;
+				GO_GrpData_dgv.InvalidateCell(1, row);
+			}
 		}
 
 		private void GO_SetNumLog_BackColor(bool flg, int no, int row)
@@ -342,7 +344,10 @@ namespace PSW_UsbLogging
 			}
 
 			if (GO_GrpData_dgv[8, row].Style.BackColor != newcolor)
+			{
 				GO_GrpData_dgv[8, row].Style.BackColor = newcolor;
+				GO_GrpData_dgv.InvalidateCell(8, row);
+			}
 		}
 
 		private void GO_TestMode_chk_CheckedChanged(object sender, EventArgs e)

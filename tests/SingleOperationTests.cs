@@ -160,7 +160,7 @@ namespace PSW_UsbLogging {
                 File.WriteAllText(csv, "1\n2\n3\n4\n5\n6\n");
                 var no = app.Get<NumericUpDown>("IO_Cpnl_TmdNo_nud");
                 no.Value = 3;
-                app.FileName = csv;
+                app.OnDialog = (f, d) => App.OpenFile(f, csv);
                 Press(app, "IO_Cpnl_TmdCsv_bt");
                 Assert.True(app.WaitFor(() => Text(app, "IO_Cpnl_TmdChkV_lbl") == "o"));
                 lock(u) Assert.Equal(6, u.Memory["3"]);
