@@ -207,8 +207,8 @@ namespace PSW_UsbLogging
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			switch ( tabControl1.SelectedIndex ) {
-			case 1 :	IO_Setup_Display( s_IO_SelUnit_no );	break;
-			case 2 :	GO_Setup_Display( s_GO_SelGrp_no );		break;
+			case 1 :	IO_Fast_UnitView( s_IO_SelUnit_no );	break;
+			case 2 :	GO_Fast_UnitView( s_GO_SelGrp_no );		break;
 			case 3 :	AU_Update_Display();					break;
 			case 4 :
 				// Forces a full wave redraw on entering the tab instead of waiting for the
