@@ -557,6 +557,7 @@ namespace PSW_UsbLogging
 
 			// コンボボックスの高さ設定
 			SendMessage(Warning_cmb.Handle, CB_SETITEMHEIGHT, 0, 20);
+			Warning_cmb.ItemHeight = 20;	// Mono は CB_SETITEMHEIGHT を無視し、行の高さ 13 では文字を描かない
 
 			// The timer is enabled last, after the worker has been started and the startup message
 			// logged.
