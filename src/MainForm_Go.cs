@@ -124,9 +124,7 @@ namespace PSW_UsbLogging
 		{
 			for (int cnt = 0; cnt < 3; cnt++)
 			{
-				// This indexes by the current group, not cnt, so only one entry is cleared on each
-				// pass.
-				s_GO_TestMode_bol[s_GO_SelGrp_no] = false;
+				s_GO_TestMode_bol[cnt] = false;
 				s_GO_SelColNo_int[cnt] = 0;
 				for (int col = 0; col < s_GO_SelRowNo_int.GetLength(1); col++)
 					s_GO_SelRowNo_int[cnt, col] = 0;
