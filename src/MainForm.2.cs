@@ -211,7 +211,7 @@ namespace PSW_UsbLogging
 				{"Status list (Hex bit)",   "ステータスリスト (Hex bit)"},  // テキスト
 				{"Bit code",    		  "Bit コード"},		// テキスト
 				{"Status",    			  "ステータス"},		// テキスト
-				{"Connect",   			  "接続"},				// テキスト
+				{"Conect",   			  "接続"},				// テキスト
 				{"V meas [V]",   		  "測定電圧 [V]"},		// テキスト
 				{"I meas [A]",   		  "測定電流 [A]"},		// テキスト
 				{"Control Panel",   		  "コントロールパネル"},  // テキスト
@@ -272,14 +272,14 @@ namespace PSW_UsbLogging
 				{"Test mode display",   		"テストモード 表示"},  // テキスト
 				{"Operate all units",   		"全ユニット操作"},  	// テキスト
 
-				{"Select",  			  	     	"選択"},				// テキスト
+				{"Selct",  			  	     	"選択"},				// テキスト
 				{"Test Mode", 			     	"テストモード"},				// テキスト
 				{"All Clear",   			 	"全 解除"},			// テキスト
 				{"Check", 			  	     	"設 定"},				// テキスト
 				{"Uncheck",   		  	     	"解 除"},			// テキスト
 				{"(Multiple selections)",  	    "(複数選択)"},		// テキスト
 				{"All match",   	   			"全一致"},			// テキスト
-				{"Connect",   	  				"接続"},				// テキスト
+				{"Conect",   	  				"接続"},				// テキスト
 				{"Setting",   	  	    		"設定"},				// テキスト
 				{"Voltage [V]",    		    	"電圧 [V]"},			// テキスト
 
