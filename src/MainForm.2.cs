@@ -362,7 +362,7 @@ namespace PSW_UsbLogging
 			// ### 言語 設定テーブル ###
 			string[,] CLT_JP = new string [,]{
 				{"Control log",     		      	"制御 ログ"},				// テキスト
-				{"System Folder",      		"システムフォルダ"},				// テキスト
+				{"Sysytem Folder",      		"システムフォルダ"},				// テキスト
 				{"Message Log",     			"メッセージ ログ"},				// テキスト
 				{"Error log",      					"エラー ログ"},				// テキスト
 				{"Clear",   						"消 去"},					// テキスト
