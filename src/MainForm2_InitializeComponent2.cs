@@ -405,7 +405,7 @@ namespace PSW_UsbLogging
 			this.IO_Log_TotalV_lbl.ForeColor = Color.Purple;
 			this.IO_Log_TotalV_lbl.Location = new System.Drawing.Point(834, 30);
 			this.IO_Log_TotalV_lbl.Name = "IO_Log_TotalV_lbl";
-			this.IO_Log_TotalV_lbl.Size = new System.Drawing.Size(100, 18);
+			this.IO_Log_TotalV_lbl.Size = new System.Drawing.Size(96, 18);
 			this.IO_Log_TotalV_lbl.TabIndex = 16;
 			this.IO_Log_TotalV_lbl.TextAlign = ContentAlignment.MiddleCenter;
 
@@ -595,7 +595,7 @@ namespace PSW_UsbLogging
 			// label3
 			this.label3.AutoSize = true;
 			this.label3.ForeColor = Color.SaddleBrown;
-			this.label3.Location = new System.Drawing.Point(61, 23);
+			this.label3.Location = new System.Drawing.Point(69, 23);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(14, 13);
 			this.label3.TabIndex = 1;
@@ -604,7 +604,7 @@ namespace PSW_UsbLogging
 			// label2
 			this.label2.AutoSize = true;
 			this.label2.ForeColor = Color.SaddleBrown;
-			this.label2.Location = new System.Drawing.Point(136, 23);
+			this.label2.Location = new System.Drawing.Point(150, 23);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(16, 13);
 			this.label2.TabIndex = 3;
@@ -612,10 +612,10 @@ namespace PSW_UsbLogging
 
 			// IO_Cpnl_ActMin_nud
 			this.IO_Cpnl_ActMin_nud.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Cpnl_ActMin_nud.Location = new System.Drawing.Point(91, 20);
+			this.IO_Cpnl_ActMin_nud.Location = new System.Drawing.Point(96, 20);
 			this.IO_Cpnl_ActMin_nud.Maximum = new decimal(new int[] {59, 0, 0, 0});
 			this.IO_Cpnl_ActMin_nud.Name = "IO_Cpnl_ActMin_nud";
-			this.IO_Cpnl_ActMin_nud.Size = new System.Drawing.Size(42, 20);
+			this.IO_Cpnl_ActMin_nud.Size = new System.Drawing.Size(50, 20);
 			this.IO_Cpnl_ActMin_nud.TabIndex = 2;
 			this.IO_Cpnl_ActMin_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.IO_Cpnl_ActMin_nud.Leave += new System.EventHandler(this.IO_Cpnl_ActMin_nud_Leave);
@@ -625,7 +625,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_ActHour_nud.Location = new System.Drawing.Point(16, 20);
 			this.IO_Cpnl_ActHour_nud.Maximum = new decimal(new int[] {99, 0, 0, 0});
 			this.IO_Cpnl_ActHour_nud.Name = "IO_Cpnl_ActHour_nud";
-			this.IO_Cpnl_ActHour_nud.Size = new System.Drawing.Size(42, 20);
+			this.IO_Cpnl_ActHour_nud.Size = new System.Drawing.Size(50, 20);
 			this.IO_Cpnl_ActHour_nud.TabIndex = 0;
 			this.IO_Cpnl_ActHour_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.IO_Cpnl_ActHour_nud.Leave += new System.EventHandler(this.IO_Cpnl_ActHour_nud_Leave);

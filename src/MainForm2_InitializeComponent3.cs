@@ -550,9 +550,9 @@ namespace PSW_UsbLogging
 
 			// IO_Log_SampL_lbl
 			this.IO_Log_SampL_lbl.ForeColor = Color.Purple;
-			this.IO_Log_SampL_lbl.Location = new System.Drawing.Point(942, 30);
+			this.IO_Log_SampL_lbl.Location = new System.Drawing.Point(936, 30);
 			this.IO_Log_SampL_lbl.Name = "IO_Log_SampL_lbl";
-			this.IO_Log_SampL_lbl.Size = new System.Drawing.Size(89, 18);
+			this.IO_Log_SampL_lbl.Size = new System.Drawing.Size(96, 18);
 			this.IO_Log_SampL_lbl.TabIndex = 17;
 			this.IO_Log_SampL_lbl.Text = "Sampling [s]";
 			this.IO_Log_SampL_lbl.TextAlign = ContentAlignment.MiddleRight;
