@@ -422,9 +422,9 @@ namespace PSW_UsbLogging
 			// WL_NumData_lbl
 			// 
 			this.WL_NumData_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.WL_NumData_lbl.Location = new System.Drawing.Point(289, 42);
+			this.WL_NumData_lbl.Location = new System.Drawing.Point(289, 30);
 			this.WL_NumData_lbl.Name = "WL_NumData_lbl";
-			this.WL_NumData_lbl.Size = new System.Drawing.Size(80, 22);
+			this.WL_NumData_lbl.Size = new System.Drawing.Size(80, 34);
 			this.WL_NumData_lbl.TabIndex = 17;
 			this.WL_NumData_lbl.Text = "Number of data displays";
 			this.WL_NumData_lbl.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -458,9 +458,9 @@ namespace PSW_UsbLogging
 			// WL_Sel_Mem_lbl
 			// 
 			this.WL_Sel_Mem_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.WL_Sel_Mem_lbl.Location = new System.Drawing.Point(20, 42);
+			this.WL_Sel_Mem_lbl.Location = new System.Drawing.Point(20, 30);
 			this.WL_Sel_Mem_lbl.Name = "WL_Sel_Mem_lbl";
-			this.WL_Sel_Mem_lbl.Size = new System.Drawing.Size(64, 22);
+			this.WL_Sel_Mem_lbl.Size = new System.Drawing.Size(64, 34);
 			this.WL_Sel_Mem_lbl.TabIndex = 7;
 			this.WL_Sel_Mem_lbl.Text = "Selection\r\nMemory";
 			this.WL_Sel_Mem_lbl.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
