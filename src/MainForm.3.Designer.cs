@@ -400,13 +400,13 @@ namespace PSW_UsbLogging
             this.Warning_Back_Lbl.Size = new System.Drawing.Size(474, TESTMD_LDWT_FST);
             this.Warning_Back_Lbl.TabIndex = TESTMD_ON_PROG;
             this.UR_UEdit_DtB_nud.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.UR_UEdit_DtB_nud.Location = new System.Drawing.Point(217, 53);
+            this.UR_UEdit_DtB_nud.Location = new System.Drawing.Point(225, 53);
             User_NumeUpDown dd = UR_UEdit_DtB_nud;
             cc = new int[4];
             cc[0] = 999;
             dd.Maximum = new decimal(cc);
             this.UR_UEdit_DtB_nud.Name = "UR_UEdit_DtB_nud";
-            this.UR_UEdit_DtB_nud.Size = new System.Drawing.Size(50, 20);
+            this.UR_UEdit_DtB_nud.Size = new System.Drawing.Size(58, 20);
             this.UR_UEdit_DtB_nud.TabIndex = 17;
             this.UR_UEdit_DtB_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             User_NumeUpDown de = UR_UEdit_DtB_nud;
@@ -422,7 +422,7 @@ namespace PSW_UsbLogging
             cc[0] = 999;
             df.Maximum = new decimal(cc);
             this.UR_UEdit_DtA_nud.Name = "UR_UEdit_DtA_nud";
-            this.UR_UEdit_DtA_nud.Size = new System.Drawing.Size(50, 20);
+            this.UR_UEdit_DtA_nud.Size = new System.Drawing.Size(58, 20);
             this.UR_UEdit_DtA_nud.TabIndex = 16;
             this.UR_UEdit_DtA_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.UR_UEdit_DtA_nud.ValueChanged += new System.EventHandler(this.UR_UEdit_Digit_nud_ValueChanged);

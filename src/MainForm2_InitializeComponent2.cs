@@ -125,7 +125,7 @@ namespace PSW_UsbLogging
 
 			// label7
 			this.label7.ForeColor = Color.MediumBlue;
-			this.label7.Location = new System.Drawing.Point(203, 53);
+			this.label7.Location = new System.Drawing.Point(211, 53);
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(14, 20);
 			this.label7.TabIndex = 18;
