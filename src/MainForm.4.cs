@@ -1018,6 +1018,7 @@ namespace PSW_UsbLogging
         private void CL_Language_cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             Update_Language();
+            IO_Clear_StatusBit();
         }
 
         private void CL_MassLog_bt_Click(object sender, EventArgs e)

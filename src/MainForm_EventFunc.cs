@@ -353,9 +353,9 @@ public partial class MainForm : Form {
 				AU_SetCell_Data(5, i, s_PswDat[i].g_DF_str);
 				AU_SetCell_Data(7, i, s_PswDat[i].g_LogNo_Str);
 				AU_SetCell_Data(8, i, s_PswDat[i].g_OffTm_Str);
-				AU_SetCell_Data(9, i, s_PswDat[i].g_SeqState);
-				AU_SetCell_Data(10, i, s_PswDat[i].g_SeqStep);
-				AU_SetCell_Data(11, i, s_PswDat[i].g_SeqCycle);
+				AU_SetCell_Data(10, i, s_PswDat[i].g_SeqState);
+				AU_SetCell_Data(11, i, s_PswDat[i].g_SeqStep);
+				AU_SetCell_Data(12, i, s_PswDat[i].g_SeqCycle);
 				AU_SetNumLog_BackColor(true, i, i);
 			}
 			else {
@@ -383,9 +383,9 @@ public partial class MainForm : Form {
 		// the grid.
 		if(d_AU_UnitSts_T_str[col, no] != msg) {	// 変化していたら
 			d_AU_UnitSts_T_str[col, no] = msg;
-			// Column 9 shows the sequence state with any "[s]" marker removed. The cache keeps the
+			// Column 10 shows the sequence state with any "[s]" marker removed. The cache keeps the
 			// raw text.
-			AU_UnitSts_T_dgv[col, no].Value = (col == 9)? msg.Replace("[s]", ""): msg;
+			AU_UnitSts_T_dgv[col, no].Value = (col == 10)? msg.Replace("[s]", ""): msg;
 		}
 	}
 	private void AU_SetNumLog_BackColor(bool flg, int no, int row) {

@@ -23,6 +23,16 @@ namespace PSW_UsbLogging {
                 var want = new[] { Color.FromArgb(255, 255, 235), Color.FromArgb(255, 255, 235), Color.FromArgb(215, 255, 255),
                                    Color.MistyRose, Color.White, Color.White };
                 Assert.Equal(want.Select(k => k.ToArgb()), Enumerable.Range(0, 6).Select(r => g[0, r].InheritedStyle.BackColor.ToArgb()));
+                lock(a) a.Memory["1"] = 30;                         // unit 1 runs a stored program (typed commands)
+                app.Tab(2);
+                foreach(string com in new[] { ":PROG:STAT RUN", ":PROG:SEQ RUN" }) {
+                    app.Get<ComboBox>("GO_Scom_Str_cmb").Text = com;
+                    app.Click("GO_Scom_Send_bt");
+                    app.Pump(800);
+                }
+                app.Tab(3);                                         // Status, Step, Cycle (column 9 is a spacer)
+                Assert.True(app.WaitFor(() => "RUN" == (string)g[10, 0].Value && "1" == (string)g[12, 0].Value));
+                Assert.Matches("^[1-9]$", (string)g[11, 0].Value);
             });
         }
 

@@ -151,13 +151,19 @@ namespace PSW_UsbLogging {
         [Fact]
         public void LanguageSwitchesCaptions() {
             App.ClearFiles();
-            App.Run(() => {
+            using(Unit.Start(Here, 54, "PSW-1")) App.Run(() => {
                 using(var app = new App()) {
                     var tabs = app.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>();
                     var bits = app.Get<DataGridView>("IO_StsBitCode_dgv");
+                    var sts = app.Get<DataGridView>("IO_StsList_dgv");
+                    app.Register(0, 54, 1, 1);
+                    app.Tab(1);
+                    app.Click("IO_Con_Open_bt");
+                    Assert.True(app.WaitFor(() => 0 < sts.RowCount && "   (Output OFF)".Equals(sts[1, 0].Value)));
                     app.Get<ComboBox>("CL_Language_cmb").SelectedIndex = 1;
                     Assert.Equal(new[] { "ユニット 登録", "単一 操作", "グループ 操作", "ユニット 監視", "ログ 波形", "制御 ログ" }, tabs.Select(t => t.Text));
                     Assert.Equal("OVP  (過電圧保護)", bits[3, 0].Value);
+                    Assert.True(app.WaitFor(() => 0 < sts.RowCount && "   (出力 OFF)".Equals(sts[1, 0].Value)));  // the status list too
                     app.Get<ComboBox>("CL_Language_cmb").SelectedIndex = 0;
                     Assert.Equal(new[] { "Unit  Registration", "Single  Operation", "Group  Operations", "Units Monitoring", "Log Waveform", "Control log" }, tabs.Select(t => t.Text));
                     Assert.Equal("OVP  (Over-Voltage)", bits[3, 0].Value);
