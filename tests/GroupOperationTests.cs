@@ -156,13 +156,22 @@ namespace PSW_UsbLogging {
                 click("GO_TmdRun_bt");
                 Assert.True(units(u => u.g_SeqState == "RUN"));
                 lock(a) lock(b) Assert.True(G1(a, b).All(h => h.ProgName == "3" && 0 <= h.SeqStart));
-                click("GO_TmdOff_bt");                              // the sequence ends, program mode stays
-                Assert.True(units(u => u.g_SeqState == "WAIT") && app.WaitFor(() => gb.Enabled));
-                foreach(int n in new[] { 0, 1, 2 }) app.Unit(n).g_SeqState = "PAUSE";   // the stand-in does not pause
-                app.Click("GO_TmdCont_bt");
+                app.Get<ComboBox>("GO_Scom_Str_cmb").Text = ":PROG:SEQ PAUSE";   // a typed pause
+                app.Click("GO_Scom_Send_bt");
+                Assert.True(units(u => u.g_SeqState == "PAUSE"));
+                click("GO_TmdCont_bt");
                 Assert.True(units(u => u.g_SeqState == "RUN"));
+                Func<bool> released = () => units(u => u.g_SeqState == "" && !u.g_StatusTyp.Contains("PR"));
                 click("GO_TmdStop_bt");
-                Assert.True(app.WaitFor(() => All(a, b, h => !h.ProgRun)));
+                Assert.True(app.WaitFor(() => All(a, b, h => !h.ProgRun)) && released());
+                click("GO_TmdRun_bt");
+                Assert.True(units(u => u.g_SeqState == "RUN"));
+                Func<int> offs = () => app.Get<ListBox>("CL_MassLog_lst").Items.Cast<string>().Count(s => s.EndsWith("Test mode off."));
+                int off = offs();
+                click("GO_TmdOff_bt");                              // CANCEL leaves program mode
+                Assert.True(app.WaitFor(() => All(a, b, h => !h.ProgRun) && offs() == off + 3) && released());
+                Set(app, "GO_SetVolt_txt", "2.0", "GO_SetVolt_bt");
+                Assert.True(app.WaitFor(() => All(a, b, h => h.SetVolt == 2)));
             });
         }
 

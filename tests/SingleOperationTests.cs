@@ -173,15 +173,23 @@ namespace PSW_UsbLogging {
                 Press(app, "IO_Cpnl_TmdRun_bt");
                 Assert.True(app.WaitFor(() => Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "RUN" && Text(app, "IO_Cpnl_Tmd_Step_lbl") == "1"
                     && Text(app, "IO_Cpnl_Tmd_Cycle_lbl") == "1"));
-                lock(u) u.Ch[0].Paused = true;
+                app.Get<ComboBox>("IO_Scom_Str_cmb").Text = ":PROG:SEQ PAUSE";   // a typed pause
+                Press(app, "IO_Scom_Send_bt");
+                Assert.True(app.WaitFor(() => Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "PAUSE"));
                 Press(app, "IO_Cpnl_TmdCont_bt");
-                Assert.True(app.WaitFor(() => On(u, c => !c.Paused) && Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "RUN"));
+                Assert.True(app.WaitFor(() => On(u, c => c.PausedAt < 0) && Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "RUN"));
                 Press(app, "IO_Cpnl_TmdStop_bt");
                 Assert.True(app.WaitFor(() => On(u, c => !c.ProgRun) && Text(app, "IO_Cpnl_Tmd_Mode_lbl") == ""));
                 Press(app, "IO_Cpnl_TmdRun_bt");
                 Assert.True(app.WaitFor(() => Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "RUN"));
-                Press(app, "IO_Cpnl_TmdOff_bt");
-                Assert.True(app.WaitFor(() => On(u, c => c.SeqStart < 0) && Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "WAIT"));
+                Func<int> offs = () => app.Get<ListBox>("CL_MassLog_lst").Items.Cast<string>().Count(s => s.EndsWith("Test mode off."));
+                int off = offs();
+                Press(app, "IO_Cpnl_TmdOff_bt");                    // CANCEL leaves program mode
+                Assert.True(app.WaitFor(() => On(u, c => !c.ProgRun) && Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "" && offs() == off + 1));
+                Assert.True(app.WaitFor(() => app.Get<TextBox>("IO_Cpnl_SetVolt_txt").Enabled));   // settings again
+                app.Type("IO_Cpnl_SetVolt_txt", "2");
+                Press(app, "IO_Cpnl_SetVolt_bt");
+                Assert.True(app.WaitFor(() => On(u, c => c.SetVolt == 2)));
             });
         }
 

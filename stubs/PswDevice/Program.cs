@@ -12,6 +12,8 @@
 //   :SYST:CONF:USB:MODE?      -> 3 (set by :SYST:CONF:USB:MODE n)
 //   :VOLT?;:CURR?             -> set volt;set curr  (another channel: :VOLT? (@2);:CURR? (@2))
 //   :SYST:PASS ON             pass mode before memory access, no reply
+//   :PROG:SEQ PAUSE           pauses a running sequence, its step kept (typed by a user; CONT sends :PROG:SEQ RUN)
+//   :PROG:SEQ STOP            ends the sequence and program mode (CANCEL; STOP sends :PROG:STAT STOP after it)
 // Replies end in "\n"; the answers of the queries on one line are joined by ';'. A channel list
 // "(@2)", "(@1,3)", "(@1:3)" follows a query's '?' or a command; no list means channel 1. An
 // unknown header or a bad value queues an error for :SYST:ERR? and gets no reply.
@@ -38,7 +40,7 @@ namespace PswDevice
         public long NextSample;
         public string ProgName = "1";               // selected test memory
         public bool ProgRun;                        // :PROG:STAT RUN (program mode)
-        public bool Paused;                         // sequence paused (set by a test); :PROG:SEQ RUN continues it
+        public long PausedAt = -1;                  // ms on the unit's clock when :PROG:SEQ PAUSE paused the sequence; -1 = not paused
         public long LoadUntil, SeqStart = -1;       // ms on the unit's clock; SeqStart -1 = sequence not running
         public int Steps;
     }
@@ -246,7 +248,7 @@ namespace PswDevice
             case "PROG:STAT?":          return Each(cs, c => (c.ProgRun ? "RUN" : "STOP") + ",\"" + c.ProgName + "\"");
             case "PROG:STAT":
                 foreach (Channel c in cs) {
-                    c.SeqStart = -1;
+                    c.SeqStart = c.PausedAt = -1;
                     if (arg == "STOP") c.ProgRun = false;
                     else if (arg != "RUN") throw new FormatException();
                     else if (!Memory.ContainsKey(c.ProgName)) return Error("-221,\"Settings conflict\"");
@@ -256,9 +258,13 @@ namespace PswDevice
             case "PROG:SEQ?":           return Each(cs, c => Seq(c, now));
             case "PROG:SEQ":
                 foreach (Channel c in cs) {
-                    if (arg == "STOP") { c.SeqStart = -1; c.Paused = false; }
+                    if (arg == "STOP") { c.SeqStart = c.PausedAt = -1; c.ProgRun = false; }
+                    else if (arg == "PAUSE") {
+                        if (!Seq(c, now).StartsWith("RUN")) return Error("-221,\"Settings conflict\"");
+                        c.PausedAt = now;
+                    }
                     else if (arg != "RUN") throw new FormatException();
-                    else if (c.Paused) c.Paused = false;
+                    else if (0 <= c.PausedAt) { c.SeqStart += now - c.PausedAt; c.PausedAt = -1; }
                     else if (!Seq(c, now).StartsWith("WAIT")) return Error("-221,\"Settings conflict\"");
                     else c.SeqStart = now;
                 }
@@ -291,12 +297,13 @@ namespace PswDevice
         }
 
         // Program: LOAD for LoadMs after :PROG:STAT RUN, then WAIT; :PROG:SEQ RUN runs its steps (1 cycle)
-        // and ends back in WAIT (PAUSE while Paused); STOP while not in program mode.
+        // and ends back in WAIT (PAUSE, at the step it was paused at, until :PROG:SEQ RUN continues it);
+        // STOP while not in program mode.
         static string Seq(Channel c, long now)
         {
             if (!c.ProgRun) return "STOP,0,0";
             if (now < c.LoadUntil) return "LOAD,0,0";
-            if (c.Paused) return "PAUSE," + ((now - c.SeqStart) / StepMs + 1) + ",1";
+            if (0 <= c.PausedAt) return "PAUSE," + ((c.PausedAt - c.SeqStart) / StepMs + 1) + ",1";
             if (0 <= c.SeqStart && now - c.SeqStart < (long)c.Steps * StepMs) return "RUN," + ((now - c.SeqStart) / StepMs + 1) + ",1";
             c.SeqStart = -1;
             return "WAIT,0,0";
