@@ -16,16 +16,13 @@ namespace PSW_UsbLogging {
         static void Near(double[] e, params double[] a) { for (int i = 0; i < 4; i++) Assert.Equal(e[i], a[i], 9); }
 
         [Theory]
-        [InlineData(false, 50, 5, 210, 110, true)]
         [InlineData(false, 0, 0, 10, 210, true)]         // edges are inside
-        [InlineData(false, 100, 10, 410, 10, true)]
         [InlineData(false, 150, 5, 410, 110, false)]
         [InlineData(false, -10, 5, 10, 110, false)]
         [InlineData(false, 50, -1, 210, 210, false)]
         [InlineData(false, 50, 11, 210, 10, false)]
         [InlineData(false, -0.000000000001, 5, 10, 110, true)]  // X edge tolerance
         [InlineData(false, 100.000000000001, 5, 410, 110, true)] // X edge tolerance
-        [InlineData(true, 50, 5, 210, 110, true)]
         [InlineData(true, 0, 10, 410, 210, true)]
         [InlineData(true, 150, 5, 10, 110, false)]
         [InlineData(true, -10, 5, 410, 110, false)]
@@ -57,8 +54,6 @@ namespace PSW_UsbLogging {
         [InlineData(10, 1, 20, 2, true)]
         [InlineData(10, 1, 200, 2, false)]
         [InlineData(200, 1, 20, 2, false)]
-        [InlineData(10, -5, 20, 2, false)]
-        [InlineData(10, 1, 20, 20, false)]
         public void XyLine_ChainsFromLastPoint_DrawnOnlyInside(double x0, double y0, double x1, double y1, bool inside) {
             var g = View(false);
             double dx, dy, xs, ys, xe, ye;

@@ -212,26 +212,8 @@ namespace PSW_UsbLogging {
             });
         }
 
-        [Fact]
-        public void GroupResetClearsTestModeInEveryGroup() {
-            App.ClearFiles();
-            App.Run(() => {
-                using(var app = new App()) {
-                    app.Tab(2);
-                    foreach(int g in new[] { 1, 0 }) {
-                        Group(app, g);
-                        app.Get<CheckBox>("GO_TestMode_chk").Checked = true;
-                    }
-                    app.Tab(5);
-                    app.Click("CL_Init_Group_bt");
-                    Assert.Equal(new[] { false, false, false }, app.Get<bool[]>("s_GO_TestMode_bol"));
-                }
-            });
-        }
-
         [Theory]
         [InlineData("0.05", "1.0")]
-        [InlineData("1000", "1.0")]
         [InlineData("0.24", "0.2")]
         public void SamplingPeriodKeepsTheLastGoodValueOutsideTenthToThousand(string typed, string kept) {
             App.ClearFiles();

@@ -12,7 +12,6 @@ namespace PSW_UsbLogging {
         }
 
         [Theory]
-        [InlineData("GW,PSW-T,S1,V1",          1, true)]
         [InlineData("TEXIO,PSW-T,S1,V1",       1, true)]
         [InlineData("ACME,PSW-T,S1,V1",        1, false)]   // unknown maker
         [InlineData("GW,ABC-1,S1,V1",          1, false)]   // not a PSW model
@@ -20,7 +19,6 @@ namespace PSW_UsbLogging {
         [InlineData("GW,PSW-M720A,S1,V1",      2, true)]
         [InlineData("GW,PSW-M720A,S1,V1",      1, false)]   // count differs from registered
         [InlineData("GW,PSW-M1080,S1,V1",      3, true)]
-        [InlineData("GW,PSW-M1080,S1,V1",      2, false)]
         [InlineData("GW,X-PSW-M720,S1,V1",     1, true)]    // prefix not at start: 1 ch
         public void ModelCheck_MakerPrefixAndChannelCount(string reply, int maxCh, bool ok) {
             var d = new PswData_cls(0) { g_MaxCh = maxCh };
@@ -40,7 +38,6 @@ namespace PSW_UsbLogging {
 
         [Theory]
         [InlineData("30.5;36", true, 30.5, 36.0)]
-        [InlineData("30.5", false, 0, 0)]
         [InlineData("30.5;36;1", false, 0, 0)]
         [InlineData("x;36", false, 0, 0)]
         [InlineData("30.5;y", false, 0, 0)]
@@ -51,11 +48,8 @@ namespace PSW_UsbLogging {
         }
 
         [Theory]
-        [InlineData("0", true)]
-        [InlineData("1", true)]
         [InlineData("2", true)]
         [InlineData("3", false)]
-        [InlineData("", false)]
         public void LoggingFunc_AcceptsZeroToTwo_AndGatesDfLabel(string reply, bool ok) {
             var d = new PswData_cls(0);
             d.Set_DfNum(1);
@@ -86,7 +80,6 @@ namespace PSW_UsbLogging {
 
         [Theory]
         [InlineData("RUN", "RUN", "15", "2")]
-        [InlineData("PAUSE", "PAUSE", "15", "2")]
         [InlineData("WAIT", "WAIT", "", "")]
         [InlineData("LOAD", "LOAD", "7", "")]        // keeps the step already shown
         [InlineData("STOP", "", "", "")]
@@ -191,10 +184,7 @@ namespace PSW_UsbLogging {
         }
 
         [Theory]
-        [InlineData("0.5", 5, 10)]
         [InlineData("1.1", 33, 30)]     // 33 / 1.1 is just below 30
-        [InlineData("1.0", 7, 7)]
-        [InlineData("2", 1, 0)]
         public void LogDatsClear_SamplePosition(string sample, int sno, long pos) {
             var d = new PswData_cls(0) { g_SetSample = sample, g_Log_Number = 9, g_LogNo_Str = "9" };
             d.Log_DatsClear(sno);

@@ -191,7 +191,7 @@ namespace PSW_UsbLogging {
                         bool yes = r == DialogResult.Yes;
                         Assert.Equal(yes ? "0.0" : "9.9", app.Unit(2).g_SetVolt);
                         Assert.Equal(yes ? "0.0" : "9.9", app.Get<string[]>("s_GO_SetVolt_str")[1]);
-                        Assert.Equal(!yes, tm[0] && tm[2]);
+                        Assert.Equal(new[] { !yes, false, !yes }, tm);     // every group's test mode
                         Assert.Equal(yes ? 0 : 5, wl[1]);
                     }
                 }
