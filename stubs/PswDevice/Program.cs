@@ -51,7 +51,8 @@ namespace PswDevice
         const int LoadMs = 500, StepMs = 1000;      // program load time, one step
         static readonly string[] Models = { "PSW-1", "PSW-M720", "PSW-M1080" };
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-        const string IllegalValue = "-224,\"Illegal parameter value\"", OutOfRange = "-222,\"Data out of range\"";
+        const string IllegalValue = "-224,\"Illegal parameter value\"", OutOfRange = "-222,\"Data out of range\"",
+            Conflict = "-221,\"Settings conflict\"";
 
         public readonly string Model;
         public readonly Channel[] Ch;
@@ -251,7 +252,7 @@ namespace PswDevice
                     c.SeqStart = c.PausedAt = -1;
                     if (arg == "STOP") c.ProgRun = false;
                     else if (arg != "RUN") throw new FormatException();
-                    else if (!Memory.ContainsKey(c.ProgName)) return Error("-221,\"Settings conflict\"");
+                    else if (!Memory.ContainsKey(c.ProgName)) return Error(Conflict);
                     else { c.ProgRun = true; c.LoadUntil = now + LoadMs; c.Steps = Memory[c.ProgName]; }
                 }
                 break;
@@ -260,12 +261,12 @@ namespace PswDevice
                 foreach (Channel c in cs) {
                     if (arg == "STOP") { c.SeqStart = c.PausedAt = -1; c.ProgRun = false; }
                     else if (arg == "PAUSE") {
-                        if (!Seq(c, now).StartsWith("RUN")) return Error("-221,\"Settings conflict\"");
+                        if (!Seq(c, now).StartsWith("RUN")) return Error(Conflict);
                         c.PausedAt = now;
                     }
                     else if (arg != "RUN") throw new FormatException();
                     else if (0 <= c.PausedAt) { c.SeqStart += now - c.PausedAt; c.PausedAt = -1; }
-                    else if (!Seq(c, now).StartsWith("WAIT")) return Error("-221,\"Settings conflict\"");
+                    else if (!Seq(c, now).StartsWith("WAIT")) return Error(Conflict);
                     else c.SeqStart = now;
                 }
                 break;
