@@ -139,7 +139,7 @@ namespace PSW_UsbLogging {
             // bxp=0, XsPos=10, XpTrue=40 gives d=0.25.
             if ((!XpOpass) && XpNpass) {
                 d = (XsPos - bxp) / (XpTrue - bxp);
-                ys = ((yp - byp) * d) + byp;
+                ys = ((YpTrue - byp) * d) + byp;
                 // The Y clamp compares in the axis direction. With a reversed Y axis, "above
                 // start" means a larger pixel value.
                 if (YwPos < 0) {

@@ -386,7 +386,7 @@ namespace PSW_UsbLogging
 				{"  ---","  ---"},												// テキスト
 				{"  ---","  ---"},												// テキスト
 				{"CV   (Constant voltage mode)",   		"CV   (定電圧モード)"},  // テキスト
-				{"CP   (Constant voltage mode)",   		"CP   (定電力モード)"},  // テキスト
+				{"CP   (Constant power mode)",     		"CP   (定電力モード)"},  // テキスト
 				{"CC   (Constant current mode)",    	"CC   (定電流モード)"},  // テキスト
 				{"OND  (Output ON Delay)",     			"OND  (出力ON  遅延)"},	// テキスト
 				{"OFD  (Output OFF Delay)",    			"OFD  (出力OFF 遅延)"},	// テキスト

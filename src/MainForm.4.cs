@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Management;
 using System.Windows.Forms;
@@ -48,9 +49,9 @@ namespace PSW_UsbLogging
         private void WL_EmphasisColor_bt_Click(object sender, EventArgs e)
         {
             ColorDialog cd = new ColorDialog();
-            // The numeric box is 1-based, and its value must be at least 1 to index the unit
-            // colour table.
+            // The numeric box is 1-based; 0 (no emphasis) has no unit colour to set.
             int unit_sel = (int)this.WL_EmphasisNo_nud.Value - 1;
+            if (unit_sel < 0) return;
             cd.Color = s_Log_UnitColor[unit_sel];
             cd.AllowFullOpen = true;
             cd.SolidColorOnly = false;
@@ -405,13 +406,13 @@ namespace PSW_UsbLogging
                         ss = line.Split(new char[] { ',' });
                         if (s_Gr_VrngRd == 0)
                         {
-                            double.TryParse(ss[1], out val);
+                            double.TryParse(ss[1], NumberStyles.Float, CultureInfo.InvariantCulture, out val);
                             if (val < s_Log_Vmin) s_Log_Vmin = val;
                             if (s_Log_Vmax < val) s_Log_Vmax = val;
                         }
                         if (s_Gr_CrngRd == 0)
                         {
-                            double.TryParse(ss[2], out val);
+                            double.TryParse(ss[2], NumberStyles.Float, CultureInfo.InvariantCulture, out val);
                             if (val < s_Log_Cmin) s_Log_Cmin = val;
                             if (s_Log_Cmax < val) s_Log_Cmax = val;
                         }
@@ -522,8 +523,8 @@ namespace PSW_UsbLogging
             {
                 string line = s_PswDat[uno].g_LogBuf_Dat[sp_S];
                 ss = line.Split(new char[] { ',' });
-                evdat[i] = double.Parse(ss[1]);
-                icdat[i] = double.Parse(ss[2]);
+                evdat[i] = double.Parse(ss[1], CultureInfo.InvariantCulture);
+                icdat[i] = double.Parse(ss[2], CultureInfo.InvariantCulture);
                 if (2000 <= (++sp_S))
                 {
                     sp_S = 0;

@@ -741,6 +741,7 @@ namespace PSW_UsbLogging
 
               case 1330:                if(Bk_Send_CsvFile(ref a_ste,e,ref a_if)==false){break;}
                                         Bk_Psw_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[e]));
+                                        Bk_UnitWait_Start();
                                         a_ste = ST_TS_R_SEND_TST;
                                         break;
 

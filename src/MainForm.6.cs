@@ -3,6 +3,7 @@ namespace PSW_UsbLogging {
     using Diagnostics = System.Diagnostics;
     using Management = System.Management;
     using System.Text;
+    using System.Globalization;
     using System.Reflection;
     using System.Drawing;
     using System.Windows.Forms;
@@ -362,7 +363,7 @@ namespace PSW_UsbLogging {
             }
             double dvolt = 0, dcurr = 0;
             ch--;
-            if(double.TryParse(aval[0], out dvolt) && double.TryParse(aval[1], out dcurr)) {
+            if(double.TryParse(aval[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dvolt) && double.TryParse(aval[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dcurr)) {
                 s_PswDat[b_UnitNo + ch].g_SetVolt = dvolt.ToString("F3");
                 s_PswDat[b_UnitNo + ch].g_SetCurr = dcurr.ToString("F3");
                 return true;
@@ -510,21 +511,21 @@ namespace PSW_UsbLogging {
         private string Int2millStr(int dat, int pos) {
             double vv = (double)dat * 0.001;
             switch(pos) {
-            case 0: return vv.ToString("F0");
-            case 1: return vv.ToString("F1");
-            case 2: return vv.ToString("F2");
-            case 6: return vv.ToString("F6");
-            default: return vv.ToString("F3");
+            case 0: return vv.ToString("F0", CultureInfo.InvariantCulture);
+            case 1: return vv.ToString("F1", CultureInfo.InvariantCulture);
+            case 2: return vv.ToString("F2", CultureInfo.InvariantCulture);
+            case 6: return vv.ToString("F6", CultureInfo.InvariantCulture);
+            default: return vv.ToString("F3", CultureInfo.InvariantCulture);
             }
         }
         private string Int2MicroStr(int dat, int pos) {
             double vv = (double)dat * 0.000001;
             switch(pos) {
-            case 0: return vv.ToString("F0");
-            case 1: return vv.ToString("F1");
-            case 2: return vv.ToString("F2");
-            case 6: return vv.ToString("F6");
-            default: return vv.ToString("F3");
+            case 0: return vv.ToString("F0", CultureInfo.InvariantCulture);
+            case 1: return vv.ToString("F1", CultureInfo.InvariantCulture);
+            case 2: return vv.ToString("F2", CultureInfo.InvariantCulture);
+            case 6: return vv.ToString("F6", CultureInfo.InvariantCulture);
+            default: return vv.ToString("F3", CultureInfo.InvariantCulture);
             }
         }
 
@@ -697,7 +698,7 @@ namespace PSW_UsbLogging {
                 frm.Top = Get_ConvCoff(frm.Top);
                 frm.Height = Get_ConvCoff(frm.Height);
             }
-            else if(0 < sst.IndexOf(".TabPage")) {
+            else if(sender is TabPage) {
                 TabPage frm = (TabPage)sender;
                 frm.Top = Get_ConvCoff(frm.Top);
                 frm.Height = Get_ConvCoff(frm.Height);

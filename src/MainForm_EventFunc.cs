@@ -600,7 +600,7 @@ public partial class MainForm : Form {
 		for(int uno=0; uno<AU_MAX_UNIT; uno++) {
 			string tstr = s_PswDat[uno].g_LogSample;	// 測定タイム
 			if(0 < tstr.Length) {
-				double dsmp = double.Parse(tstr);
+				double dsmp = double.Parse(tstr, System.Globalization.CultureInfo.InvariantCulture);
 				// The shown time is the sample interval multiplied by the dots per division.
 				// Example: 0.5 with 50 dots gives "25".
 				tstr = (dsmp * xplt).ToString("F0");
@@ -681,10 +681,9 @@ public partial class MainForm : Form {
 			int row = cel.RowIndex;
 			switch(cel.ColumnIndex) {
 			case 1:		ubit |= 1L << (row);		break;
-			// Check columns 5 and 9 map to bit offsets 12 and 24, while the unit layout uses 6
-			// units per 4-column block.
-			case 5:		ubit |= 1L << (row+12);		break;
-			case 9:		ubit |= 1L << (row+24);		break;
+			// Check columns 5 and 9 map to bit offsets 6 and 12: 6 units per 4-column block.
+			case 5:		ubit |= 1L << (row+6);		break;
+			case 9:		ubit |= 1L << (row+12);		break;
 			}
 		}
 		s_WL_UnitSel_bit = ubit;
@@ -697,8 +696,8 @@ public partial class MainForm : Form {
 			int row = cel.RowIndex;
 			switch(cel.ColumnIndex) {
 			case 1:		ubit &= ~(1L << (row));		break;
-			case 5:		ubit &= ~(1L << (row+12));	break;
-			case 9:		ubit &= ~(1L << (row+24));	break;
+			case 5:		ubit &= ~(1L << (row+6));	break;
+			case 9:		ubit &= ~(1L << (row+12));	break;
 			}
 		}
 		s_WL_UnitSel_bit = ubit;

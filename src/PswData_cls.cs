@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PSW_UsbLogging {
     /// <summary>
@@ -305,8 +306,8 @@ namespace PSW_UsbLogging {
 
             itmbf   = msg;
             itm     = itmbf.Split(';');
-            // Expects exactly "maxVolt;maxCurr". Both numbers are parsed with the current culture.
-            if (itm.Length == 2 && double.TryParse(itm[0], out g_MaxVolt) && double.TryParse(itm[1], out g_MaxCurr)) {
+            // Expects exactly "maxVolt;maxCurr". The unit writes its numbers with a dot, whatever the PC's culture.
+            if (itm.Length == 2 && double.TryParse(itm[0], NumberStyles.Float, CultureInfo.InvariantCulture, out g_MaxVolt) && double.TryParse(itm[1], NumberStyles.Float, CultureInfo.InvariantCulture, out g_MaxCurr)) {
                 return true;
             }
             return false;
@@ -500,8 +501,8 @@ namespace PSW_UsbLogging {
             double          vlt     = 0.0;
             double          crr     = 0.0;
 
-            if (double.TryParse(vstr, out vlt) == false) return 0;
-            if (double.TryParse(cstr, out crr) == false) return 0;
+            if (double.TryParse(vstr, NumberStyles.Float, CultureInfo.InvariantCulture, out vlt) == false) return 0;
+            if (double.TryParse(cstr, NumberStyles.Float, CultureInfo.InvariantCulture, out crr) == false) return 0;
             g_MeasVolt      = vlt.ToString("F3");
             g_MeasCurr      = crr.ToString("F3");
 
@@ -685,10 +686,9 @@ namespace PSW_UsbLogging {
 
             g_Log_Number   = 0;
             g_LogNo_Str    = "";
-            // The 0.1 default is lost if parsing fails, because TryParse then writes 0. With a 0
-            // period the division yields infinity before the cast.
+            // Unparsable text or a period of 0 falls back to the 0.1 default.
             scy            = 0.1;
-            double.TryParse(g_SetSample, out scy);
+            if (!double.TryParse(g_SetSample, out scy) || scy <= 0) scy = 0.1;
             // Converts a start position in seconds to a sample count. Example: sno 5 at 0.5 s
             // gives 10. The +0.1 guards against truncation just below a whole number.
             g_Log_CorrPos  = (Int64)((double)sno / scy + 0.1);

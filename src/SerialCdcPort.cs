@@ -349,10 +349,10 @@ namespace PSW_UsbLogging
             {
                 // Text with no '\n' is kept in s_Rcv_Work and joined with the next chunk, so a
                 // line may arrive split over several reads.
-                int p1 = work.IndexOf('\n', msp);               //ROOPの戻り（再検索）と途中で止まったときの処理への対応
+                int p1 = work.IndexOf('\n', msp, cnt - msp);    //ROOPの戻り（再検索）と途中で止まったときの処理への対応
                 if (p1 < 0)
                 {
-                    s_Rcv_Work += work.Substring(msp);
+                    s_Rcv_Work += work.Substring(msp, cnt - msp);
                     msp = cnt;
                 }
                 else

@@ -64,5 +64,16 @@ namespace PSW_UsbLogging {
             Assert.Equal(inside1, g.Get_XyLine(30, 3, out xs, out ys, out xe, out ye));
             Near(new[] { Px(x1), Py(y1), 130, 150 }, xs, ys, xe, ye);
         }
+
+        // Line2 from (-10,5) to (50,20): it enters through the X start edge a sixth of the way
+        // along, at the true y 7.5 (pixel 60), although its end is clamped to the top edge.
+        [Fact]
+        public void XyLine2_EntersThroughStartEdgeOnTheTrueLine() {
+            var g = View(false);
+            double dx, dy, xs, ys, xe, ye, nx = 0;
+            g.Get_XyDot2(-10, 5, out dx, out dy);
+            Assert.Equal(0, g.Get_XyLine2(50, 20, out xs, out ys, out xe, out ye, ref nx));
+            Near(new double[] { 10, 60, 210, 10 }, xs, ys, xe, ye);
+        }
     }
 }

@@ -49,6 +49,13 @@ namespace PSW_UsbLogging {
                 Assert.Equal(50, BitConverter.ToInt32(b, 10));
                 Assert.True(Scan(p));
                 Assert.Equal("2", p.Get_IfReceiveStr());
+                // Text before the block on its line waits for the line's end; none of the block joins it.
+                p.s_LogDset = false;
+                p.Send_IfData(":SENS:DLOG:STAT?;FETC:DLOG?\n");
+                Assert.True(Scan(p, true));
+                p.Send_IfData(":SENS:DLOG:STAT?\n");
+                Assert.True(Scan(p));
+                Assert.Equal("2;2", p.Get_IfReceiveStr());
                 p.If_Close();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,12 +15,13 @@ namespace PSW_UsbLogging {
         static readonly string Data = Path.Combine(Here, "so_data");
 
         // A stand-in on COM com registered in slot 0 (unit folder 000_<com>, data folder D1 = Data),
-        // opened on the Single Operation tab; then body.
-        static void Open(int com, string model, Action<App, Unit> body) {
+        // opened on the Single Operation tab (the form's thread in culture, if given); then body.
+        static void Open(int com, string model, Action<App, Unit> body, string culture = null) {
             App.ClearFiles();
             if(Directory.Exists(Data)) Directory.Delete(Data, true);
             Directory.CreateDirectory(Data);
             using(var u = Unit.Start(Here, com, model)) App.Run(() => {
+                if(culture != null) System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
                 using(var app = new App()) {
                     app.Register(0, com, u.Ch.Length, com);
                     app.Type("UR_DtFolder_1_txt", Data);
@@ -126,6 +128,24 @@ namespace PSW_UsbLogging {
                 Assert.Equal("1,5.000,0.500,0x00000118", lines[2]);
                 Assert.Equal(Text(app, "IO_Log_TotalV_lbl"), (lines.Length - 2).ToString());
             });
+        }
+
+        // Where the PC's culture writes a decimal comma, the unit's dot is still read (rated 30 V,
+        // set and measured 5 V) and the logged records keep the dot between their commas.
+        [Fact]
+        public void CommaCultureReadsTheUnitsDotAndLogsRecordsWithIt() {
+            Open(70, "PSW-1", (app, u) => {
+                app.Type("IO_Cpnl_SetVolt_txt", "31");
+                Assert.True(app.WaitFor(() => !app.Get<Button>("IO_Cpnl_SetVolt_bt").Enabled));
+                lock(u) { u.Ch[0].SetVolt = 5; u.Ch[0].Output = true; }
+                Press(app, "IO_Cpnl_ValRead_bt");
+                Assert.Equal("5,000", Text(app, "IO_Cpnl_SetVolt_txt"));
+                Assert.True(app.WaitFor(() => Text(app, "IO_VmesV_lbl") == "5,000"));
+                Press(app, "IO_Cpnl_LogStart_bt");
+                var grid = app.Get<DataGridView>("IO_Log_Data_dgv");
+                Assert.True(app.WaitFor(() => grid.RowCount > 0));
+                Assert.Equal(new object[] { "5.000", "0.500" }, new[] { grid[2, 0].Value, grid[3, 0].Value });
+            }, "de-DE");
         }
 
         // Off timer: START counts down, CANCEL clears it; when it runs out (its deadline is moved to
