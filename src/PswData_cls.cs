@@ -687,7 +687,6 @@ namespace PSW_UsbLogging {
             g_Log_Number   = 0;
             g_LogNo_Str    = "";
             // Unparsable text or a period of 0 falls back to the 0.1 default.
-            scy            = 0.1;
             if (!double.TryParse(g_SetSample, out scy) || scy <= 0) scy = 0.1;
             // Converts a start position in seconds to a sample count. Example: sno 5 at 0.5 s
             // gives 10. The +0.1 guards against truncation just below a whole number.
