@@ -450,9 +450,9 @@ namespace PSW_UsbLogging
 			// 
 			this.Warning_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.Warning_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.Warning_lbl.Location = new System.Drawing.Point(191, GO_FUNC_TMCSV);
+			this.Warning_lbl.Location = new System.Drawing.Point(191, 10);
 			this.Warning_lbl.Name = "Warning_lbl";
-			this.Warning_lbl.Size = new System.Drawing.Size(80, TESTMD_SET_NO);
+			this.Warning_lbl.Size = new System.Drawing.Size(80, 21);
 			this.Warning_lbl.TabIndex = 17;
 			this.Warning_lbl.Text = "Information";
 			this.Warning_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -462,7 +462,7 @@ namespace PSW_UsbLogging
 			this.Warning_bt.ForeColor = System.Drawing.Color.MediumBlue;
 			this.Warning_bt.Location = new System.Drawing.Point(760, 8);
 			this.Warning_bt.Name = "Warning_bt";
-			this.Warning_bt.Size = new System.Drawing.Size(55, TESTMD_LDWT_NXT);
+			this.Warning_bt.Size = new System.Drawing.Size(55, 24);
 			this.Warning_bt.TabIndex = 19;
 			this.Warning_bt.Text = "Clear";
 			this.Warning_bt.UseVisualStyleBackColor = true;
@@ -477,19 +477,19 @@ namespace PSW_UsbLogging
 			this.Warning_cmb.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.Warning_cmb.FormattingEnabled = true;
 			this.Warning_cmb.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.Warning_cmb.ItemHeight = GO_FUNC_TMCNT;
-			this.Warning_cmb.Location = new System.Drawing.Point(276, GO_FUNC_TMCSV);
+			this.Warning_cmb.ItemHeight = 13;
+			this.Warning_cmb.Location = new System.Drawing.Point(276, 10);
 			this.Warning_cmb.MaxDropDownItems = 16;
 			this.Warning_cmb.Name = "Warning_cmb";
-			this.Warning_cmb.Size = new System.Drawing.Size(472, TESTMD_SET_NO);
+			this.Warning_cmb.Size = new System.Drawing.Size(472, 21);
 			this.Warning_cmb.TabIndex = 18;
 			// 
 			// End_App_bt
 			// 
 			this.End_App_bt.Location = new System.Drawing.Point(1056, 6);
 			this.End_App_bt.Name = "End_App_bt";
-			this.End_App_bt.Size = new System.Drawing.Size(63, TESTMD_ERROR);
-			this.End_App_bt.TabIndex = TESTMD_SET_NO;
+			this.End_App_bt.Size = new System.Drawing.Size(63, 28);
+			this.End_App_bt.TabIndex = 21;
 			this.End_App_bt.Text = "END";
 			this.End_App_bt.UseVisualStyleBackColor = true;
 			this.End_App_bt.Click += new			 System.EventHandler(this.End_App_bt_Click);
@@ -502,7 +502,7 @@ namespace PSW_UsbLogging
 			this.tabControl1.Controls.Add(this.tabPage4);
 			this.tabControl1.Controls.Add(this.tabPage5);
 			this.tabControl1.Controls.Add(this.tabPage6);
-			this.tabControl1.ItemSize = new System.Drawing.Size(180, TESTMD_LOAD_INI);
+			this.tabControl1.ItemSize = new System.Drawing.Size(180, 22);
 			this.tabControl1.Location = new System.Drawing.Point(6, 39);
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.SelectedIndex = 0;
@@ -530,7 +530,7 @@ namespace PSW_UsbLogging
 			this.tabPage1.Controls.Add(this.UR_UEdit_gb);
 			this.tabPage1.Controls.Add(this.UR_UnitSet_dgv);
 			this.tabPage1.Controls.Add(this.UR_GReg_lbl);
-			this.tabPage1.Location = new System.Drawing.Point(4, TESTMD_STANDBY);
+			this.tabPage1.Location = new System.Drawing.Point(4, 26);
 			this.tabPage1.Name = "tabPage1";
 			this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
 			this.tabPage1.Size = new System.Drawing.Size(1110, 578);
@@ -542,7 +542,7 @@ namespace PSW_UsbLogging
 			this.UR_AllUnit_gb.Controls.Add(this.UR_Con_Open_bt);
 			this.UR_AllUnit_gb.Controls.Add(this.UR_Con_Close_bt);
 			this.UR_AllUnit_gb.ForeColor = System.Drawing.Color.MediumBlue;
-			this.UR_AllUnit_gb.Location = new System.Drawing.Point(948, GO_FUNC_TMRUN);
+			this.UR_AllUnit_gb.Location = new System.Drawing.Point(948, 12);
 			this.UR_AllUnit_gb.Name = "UR_AllUnit_gb";
 			this.UR_AllUnit_gb.Size = new System.Drawing.Size(156, 62);
 			this.UR_AllUnit_gb.TabIndex = 2;
@@ -553,9 +553,9 @@ namespace PSW_UsbLogging
 			// 
 			this.UR_Con_Open_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.UR_Con_Open_bt.ForeColor = System.Drawing.Color.Green;
-			this.UR_Con_Open_bt.Location = new System.Drawing.Point(GO_FUNC_TMCNT, 17);
+			this.UR_Con_Open_bt.Location = new System.Drawing.Point(13, 17);
 			this.UR_Con_Open_bt.Name = "UR_Con_Open_bt";
-			this.UR_Con_Open_bt.Size = new System.Drawing.Size(65, TESTMD_SEND_MEM);
+			this.UR_Con_Open_bt.Size = new System.Drawing.Size(65, 32);
 			this.UR_Con_Open_bt.TabIndex = 0;
 			this.UR_Con_Open_bt.Text = "OPEN";
 			this.UR_Con_Open_bt.UseVisualStyleBackColor = true;
@@ -567,7 +567,7 @@ namespace PSW_UsbLogging
 			this.UR_Con_Close_bt.ForeColor = System.Drawing.Color.Red;
 			this.UR_Con_Close_bt.Location = new System.Drawing.Point(84, 18);
 			this.UR_Con_Close_bt.Name = "UR_Con_Close_bt";
-			this.UR_Con_Close_bt.Size = new System.Drawing.Size(65, TESTMD_SEND_MEM);
+			this.UR_Con_Close_bt.Size = new System.Drawing.Size(65, 32);
 			this.UR_Con_Close_bt.TabIndex = 1;
 			this.UR_Con_Close_bt.Text = "CLOSE";
 			this.UR_Con_Close_bt.UseVisualStyleBackColor = true;
@@ -578,7 +578,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_lbl.AutoSize = true;
 			this.UR_DtFolder_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.UR_DtFolder_lbl.ForeColor = System.Drawing.Color.DarkGreen;
-			this.UR_DtFolder_lbl.Location = new System.Drawing.Point(TESTMD_ON_PROG, GO_FUNC_TMRUN);
+			this.UR_DtFolder_lbl.Location = new System.Drawing.Point(25, 12);
 			this.UR_DtFolder_lbl.Name = "UR_DtFolder_lbl";
 			this.UR_DtFolder_lbl.Size = new System.Drawing.Size(77, 15);
 			this.UR_DtFolder_lbl.TabIndex = 0;
@@ -604,7 +604,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_1_txt.Location = new System.Drawing.Point(53, 5);
 			this.UR_DtFolder_1_txt.MaxLength = 160;
 			this.UR_DtFolder_1_txt.Name = "UR_DtFolder_1_txt";
-			this.UR_DtFolder_1_txt.Size = new System.Drawing.Size(ST_SEND_WAIT, 20);
+			this.UR_DtFolder_1_txt.Size = new System.Drawing.Size(768, 20);
 			this.UR_DtFolder_1_txt.TabIndex = 1;
 			this.UR_DtFolder_1_txt.DragDrop += new System.Windows.Forms.DragEventHandler(this.UR_DtFolder_txt_DragDrop);
 			this.UR_DtFolder_1_txt.DragEnter += new 			System.Windows.Forms.DragEventHandler(this.DragEnterAllEffect);
@@ -618,7 +618,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_3_bt.ForeColor = System.Drawing.Color.DarkGreen;
 			this.UR_DtFolder_3_bt.Location = new System.Drawing.Point(3, 51);
 			this.UR_DtFolder_3_bt.Name = "UR_DtFolder_3_bt";
-			this.UR_DtFolder_3_bt.Size = new System.Drawing.Size(44, TESTMD_LDWT_NXT);
+			this.UR_DtFolder_3_bt.Size = new System.Drawing.Size(44, 24);
 			this.UR_DtFolder_3_bt.TabIndex = 4;
 			this.UR_DtFolder_3_bt.Text = "D3";
 			this.UR_DtFolder_3_bt.UseVisualStyleBackColor = true;
@@ -630,7 +630,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_2_txt.Location = new System.Drawing.Point(53, 29);
 			this.UR_DtFolder_2_txt.MaxLength = 160;
 			this.UR_DtFolder_2_txt.Name = "UR_DtFolder_2_txt";
-			this.UR_DtFolder_2_txt.Size = new System.Drawing.Size(ST_SEND_WAIT, 20);
+			this.UR_DtFolder_2_txt.Size = new System.Drawing.Size(768, 20);
 			this.UR_DtFolder_2_txt.TabIndex = 3;
 			this.UR_DtFolder_2_txt.DragDrop += new System.Windows.Forms.DragEventHandler(this.UR_DtFolder_txt_DragDrop);
 			this.UR_DtFolder_2_txt.DragEnter += new 			System.Windows.Forms.DragEventHandler(this.DragEnterAllEffect);
@@ -642,9 +642,9 @@ namespace PSW_UsbLogging
 			// 
 			this.UR_DtFolder_2_bt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.UR_DtFolder_2_bt.ForeColor = System.Drawing.Color.DarkGreen;
-			this.UR_DtFolder_2_bt.Location = new System.Drawing.Point(3, TESTMD_START);
+			this.UR_DtFolder_2_bt.Location = new System.Drawing.Point(3, 27);
 			this.UR_DtFolder_2_bt.Name = "UR_DtFolder_2_bt";
-			this.UR_DtFolder_2_bt.Size = new System.Drawing.Size(44, TESTMD_LDWT_NXT);
+			this.UR_DtFolder_2_bt.Size = new System.Drawing.Size(44, 24);
 			this.UR_DtFolder_2_bt.TabIndex = 2;
 			this.UR_DtFolder_2_bt.Text = "D2";
 			this.UR_DtFolder_2_bt.UseVisualStyleBackColor = true;
@@ -656,7 +656,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_3_txt.Location = new System.Drawing.Point(53, 53);
 			this.UR_DtFolder_3_txt.MaxLength = 160;
 			this.UR_DtFolder_3_txt.Name = "UR_DtFolder_3_txt";
-			this.UR_DtFolder_3_txt.Size = new System.Drawing.Size(ST_SEND_WAIT, 20);
+			this.UR_DtFolder_3_txt.Size = new System.Drawing.Size(768, 20);
 			this.UR_DtFolder_3_txt.TabIndex = 5;
 			this.UR_DtFolder_3_txt.DragDrop += new System.Windows.Forms.DragEventHandler(this.UR_DtFolder_txt_DragDrop);
 			this.UR_DtFolder_3_txt.DragEnter += new 			System.Windows.Forms.DragEventHandler(this.DragEnterAllEffect);
@@ -670,7 +670,7 @@ namespace PSW_UsbLogging
 			this.UR_DtFolder_1_bt.ForeColor = System.Drawing.Color.DarkGreen;
 			this.UR_DtFolder_1_bt.Location = new System.Drawing.Point(3, 3);
 			this.UR_DtFolder_1_bt.Name = "UR_DtFolder_1_bt";
-			this.UR_DtFolder_1_bt.Size = new System.Drawing.Size(44, TESTMD_LDWT_NXT);
+			this.UR_DtFolder_1_bt.Size = new System.Drawing.Size(44, 24);
 			this.UR_DtFolder_1_bt.TabIndex = 0;
 			this.UR_DtFolder_1_bt.Text = "D1";
 			this.UR_DtFolder_1_bt.UseVisualStyleBackColor = true;
@@ -683,7 +683,7 @@ namespace PSW_UsbLogging
 			this.UR_GReg_Asc_chk.Location = new System.Drawing.Point(421, 325);
 			this.UR_GReg_Asc_chk.Name = "UR_GReg_Asc_chk";
 			this.UR_GReg_Asc_chk.Size = new System.Drawing.Size(51, 17);
-			this.UR_GReg_Asc_chk.TabIndex = GO_FUNC_TMRUN;
+			this.UR_GReg_Asc_chk.TabIndex = 12;
 			this.UR_GReg_Asc_chk.Text = "ASC";
 			this.UR_GReg_Asc_chk.UseVisualStyleBackColor = true;
 			// 
@@ -696,7 +696,7 @@ namespace PSW_UsbLogging
 			this.UR_DF_gb.ForeColor = System.Drawing.Color.DarkGreen;
 			this.UR_DF_gb.Location = new System.Drawing.Point(726, 315);
 			this.UR_DF_gb.Name = "UR_DF_gb";
-			this.UR_DF_gb.Size = new System.Drawing.Size(ST_CLOSE_LOG_SAVE, 52);
+			this.UR_DF_gb.Size = new System.Drawing.Size(258, 52);
 			this.UR_DF_gb.TabIndex = 8;
 			this.UR_DF_gb.TabStop = false;
 			this.UR_DF_gb.Text = "D.F. (Data Folder)";
@@ -706,7 +706,7 @@ namespace PSW_UsbLogging
 			this.UR_DF_Write_bt.ForeColor = System.Drawing.Color.DarkGreen;
 			this.UR_DF_Write_bt.Location = new System.Drawing.Point(182, 15);
 			this.UR_DF_Write_bt.Name = "UR_DF_Write_bt";
-			this.UR_DF_Write_bt.Size = new System.Drawing.Size(63, TESTMD_STANDBY);
+			this.UR_DF_Write_bt.Size = new System.Drawing.Size(63, 26);
 			this.UR_DF_Write_bt.TabIndex = 3;
 			this.UR_DF_Write_bt.Text = "Write";
 			this.UR_DF_Write_bt.UseVisualStyleBackColor = true;
@@ -718,7 +718,7 @@ namespace PSW_UsbLogging
 			this.UR_DF_D1_rd.Checked = true;
 			this.UR_DF_D1_rd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.UR_DF_D1_rd.ForeColor = System.Drawing.Color.DarkGreen;
-			this.UR_DF_D1_rd.Location = new System.Drawing.Point(TESTMD_LDWT_NXT, 18);
+			this.UR_DF_D1_rd.Location = new System.Drawing.Point(24, 18);
 			this.UR_DF_D1_rd.Name = "UR_DF_D1_rd";
 			this.UR_DF_D1_rd.Size = new System.Drawing.Size(42, 20);
 			this.UR_DF_D1_rd.TabIndex = 0;
@@ -778,7 +778,7 @@ namespace PSW_UsbLogging
 			this.UR_UnitSet_lbl.AutoSize = true;
 			this.UR_UnitSet_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.UR_UnitSet_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.UR_UnitSet_lbl.Location = new System.Drawing.Point(TESTMD_ON_PROG, 123);
+			this.UR_UnitSet_lbl.Location = new System.Drawing.Point(25, 123);
 			this.UR_UnitSet_lbl.Name = "UR_UnitSet_lbl";
 			this.UR_UnitSet_lbl.Size = new System.Drawing.Size(81, 15);
 			this.UR_UnitSet_lbl.TabIndex = 3;
@@ -811,11 +811,11 @@ namespace PSW_UsbLogging
 			this.UR_Uinfo_DF_dgv.Name = "UR_Uinfo_DF_dgv";
 			this.UR_Uinfo_DF_dgv.ReadOnly = true;
 			this.UR_Uinfo_DF_dgv.RowHeadersVisible = false;
-			this.UR_Uinfo_DF_dgv.RowTemplate.Height = TESTMD_SET_NO;
+			this.UR_Uinfo_DF_dgv.RowTemplate.Height = 21;
 			this.UR_Uinfo_DF_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.UR_Uinfo_DF_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.UR_Uinfo_DF_dgv.Size = new System.Drawing.Size(350, 165);
-			this.UR_Uinfo_DF_dgv.TabIndex = GO_FUNC_TMCSV;
+			this.UR_Uinfo_DF_dgv.TabIndex = 10;
 			// 
 			// UR_DF_Uinfo_Col_00
 			// 
@@ -839,7 +839,7 @@ namespace PSW_UsbLogging
 			this.UR_DF_Uinfo_Col_01.Name = "UR_DF_Uinfo_Col_01";
 			this.UR_DF_Uinfo_Col_01.ReadOnly = true;
 			this.UR_DF_Uinfo_Col_01.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-			this.UR_DF_Uinfo_Col_01.Width = TESTMD_SEND_END;
+			this.UR_DF_Uinfo_Col_01.Width = 35;
 			// 
 			// UR_DF_Uinfo_Col_02
 			// 
@@ -857,8 +857,8 @@ namespace PSW_UsbLogging
 			this.UR_GReg_Cremove_bt.ForeColor = System.Drawing.Color.DarkMagenta;
 			this.UR_GReg_Cremove_bt.Location = new System.Drawing.Point(483, 315);
 			this.UR_GReg_Cremove_bt.Name = "UR_GReg_Cremove_bt";
-			this.UR_GReg_Cremove_bt.Size = new System.Drawing.Size(82, TESTMD_SEND_CSV);
-			this.UR_GReg_Cremove_bt.TabIndex = GO_FUNC_TMCNT;
+			this.UR_GReg_Cremove_bt.Size = new System.Drawing.Size(82, 34);
+			this.UR_GReg_Cremove_bt.TabIndex = 13;
 			this.UR_GReg_Cremove_bt.Text = "Crevice\r\nRemove";
 			this.UR_GReg_Cremove_bt.UseVisualStyleBackColor = true;
 			this.UR_GReg_Cremove_bt.Click += new			 System.EventHandler(this.UR_GReg_Cremove_bt_Click);
@@ -868,8 +868,8 @@ namespace PSW_UsbLogging
 			this.UR_GReg_Erase_bt.ForeColor = System.Drawing.Color.DarkMagenta;
 			this.UR_GReg_Erase_bt.Location = new System.Drawing.Point(581, 315);
 			this.UR_GReg_Erase_bt.Name = "UR_GReg_Erase_bt";
-			this.UR_GReg_Erase_bt.Size = new System.Drawing.Size(82, TESTMD_SEND_CSV);
-			this.UR_GReg_Erase_bt.TabIndex = GO_FUNC_TMSP;
+			this.UR_GReg_Erase_bt.Size = new System.Drawing.Size(82, 34);
+			this.UR_GReg_Erase_bt.TabIndex = 14;
 			this.UR_GReg_Erase_bt.Text = "Erase\r\nSelection";
 			this.UR_GReg_Erase_bt.UseVisualStyleBackColor = true;
 			this.UR_GReg_Erase_bt.Click += new			 System.EventHandler(this.UR_GReg_Erase_bt_Click);

@@ -43,15 +43,15 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_Tmd_Step_lbl.Location = new System.Drawing.Point(89, 142);
 			this.IO_Cpnl_Tmd_Step_lbl.Name = "IO_Cpnl_Tmd_Step_lbl";
 			this.IO_Cpnl_Tmd_Step_lbl.Size = new System.Drawing.Size(85, 18);
-			this.IO_Cpnl_Tmd_Step_lbl.TabIndex = GO_FUNC_TMCK;
+			this.IO_Cpnl_Tmd_Step_lbl.TabIndex = 11;
 			this.IO_Cpnl_Tmd_Step_lbl.TextAlign = ContentAlignment.MiddleCenter;
 
 			// IO_Cpnl_Tmd_MsgM_lbl
 			this.IO_Cpnl_Tmd_MsgM_lbl.AutoSize = true;
 			this.IO_Cpnl_Tmd_MsgM_lbl.ForeColor = Color.Green;
-			this.IO_Cpnl_Tmd_MsgM_lbl.Location = new System.Drawing.Point(TESTMD_SEND_MEM, 122);
+			this.IO_Cpnl_Tmd_MsgM_lbl.Location = new System.Drawing.Point(32, 122);
 			this.IO_Cpnl_Tmd_MsgM_lbl.Name = "IO_Cpnl_Tmd_MsgM_lbl";
-			this.IO_Cpnl_Tmd_MsgM_lbl.Size = new System.Drawing.Size(44, GO_FUNC_TMCNT);
+			this.IO_Cpnl_Tmd_MsgM_lbl.Size = new System.Drawing.Size(44, 13);
 			this.IO_Cpnl_Tmd_MsgM_lbl.TabIndex = 8;
 			this.IO_Cpnl_Tmd_MsgM_lbl.Text = "Status";
 
@@ -73,7 +73,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_TmdChkV_lbl.ForeColor = Color.Brown;
 			this.IO_Cpnl_TmdChkV_lbl.Location = new System.Drawing.Point(6, 53);
 			this.IO_Cpnl_TmdChkV_lbl.Name = "IO_Cpnl_TmdChkV_lbl";
-			this.IO_Cpnl_TmdChkV_lbl.Size = new System.Drawing.Size(TESTMD_STANDBY, 20);
+			this.IO_Cpnl_TmdChkV_lbl.Size = new System.Drawing.Size(26, 20);
 			this.IO_Cpnl_TmdChkV_lbl.TabIndex = 3;
 			this.IO_Cpnl_TmdChkV_lbl.TextAlign = ContentAlignment.TopCenter;
 
@@ -82,7 +82,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_TmdCsv_bt.ForeColor = Color.DarkGreen;
 			this.IO_Cpnl_TmdCsv_bt.Location = new System.Drawing.Point(94, 15);
 			this.IO_Cpnl_TmdCsv_bt.Name = "IO_Cpnl_TmdCsv_bt";
-			this.IO_Cpnl_TmdCsv_bt.Size = new System.Drawing.Size(80, TESTMD_ERROR);
+			this.IO_Cpnl_TmdCsv_bt.Size = new System.Drawing.Size(80, 28);
 			this.IO_Cpnl_TmdCsv_bt.TabIndex = 2;
 			this.IO_Cpnl_TmdCsv_bt.Text = "csv Upload";
 			this.IO_Cpnl_TmdCsv_bt.UseVisualStyleBackColor = true;
@@ -91,9 +91,9 @@ namespace PSW_UsbLogging
 			// IO_Cpnl_TmChk_bt
 			this.IO_Cpnl_TmChk_bt.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
 			this.IO_Cpnl_TmChk_bt.ForeColor = Color.Brown;
-			this.IO_Cpnl_TmChk_bt.Location = new System.Drawing.Point(TESTMD_SEND_END, 51);
+			this.IO_Cpnl_TmChk_bt.Location = new System.Drawing.Point(35, 51);
 			this.IO_Cpnl_TmChk_bt.Name = "IO_Cpnl_TmChk_bt";
-			this.IO_Cpnl_TmChk_bt.Size = new System.Drawing.Size(65, TESTMD_ERROR);
+			this.IO_Cpnl_TmChk_bt.Size = new System.Drawing.Size(65, 28);
 			this.IO_Cpnl_TmChk_bt.TabIndex = 4;
 			this.IO_Cpnl_TmChk_bt.Text = "Check";
 			this.IO_Cpnl_TmChk_bt.UseVisualStyleBackColor = true;
@@ -101,8 +101,8 @@ namespace PSW_UsbLogging
 
 			// IO_Cpnl_TmdNo_nud
 			this.IO_Cpnl_TmdNo_nud.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Cpnl_TmdNo_nud.Location = new System.Drawing.Point(44, TESTMD_SET_NO);
-			this.IO_Cpnl_TmdNo_nud.Maximum = new decimal(new int[] {GO_FUNC_TMCSV, 0, 0, 0});
+			this.IO_Cpnl_TmdNo_nud.Location = new System.Drawing.Point(44, 21);
+			this.IO_Cpnl_TmdNo_nud.Maximum = new decimal(new int[] {10, 0, 0, 0});
 			this.IO_Cpnl_TmdNo_nud.Minimum = new decimal(new int[] {1, 0, 0, 0});
 			this.IO_Cpnl_TmdNo_nud.Name = "IO_Cpnl_TmdNo_nud";
 			this.IO_Cpnl_TmdNo_nud.Size = new System.Drawing.Size(42, 20);
@@ -116,18 +116,18 @@ namespace PSW_UsbLogging
 			this.label1.AutoSize = true;
 			this.label1.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.label1.ForeColor = Color.Green;
-			this.label1.Location = new System.Drawing.Point(15, TESTMD_ON_PROG);
+			this.label1.Location = new System.Drawing.Point(15, 25);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(TESTMD_LOAD_INI, GO_FUNC_TMCNT);
+			this.label1.Size = new System.Drawing.Size(22, 13);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "No";
 
 			// IO_Cpnl_TmdRun_bt
 			this.IO_Cpnl_TmdRun_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
 			this.IO_Cpnl_TmdRun_bt.ForeColor = Color.Green;
-			this.IO_Cpnl_TmdRun_bt.Location = new System.Drawing.Point(TESTMD_SEND_END, 83);
+			this.IO_Cpnl_TmdRun_bt.Location = new System.Drawing.Point(35, 83);
 			this.IO_Cpnl_TmdRun_bt.Name = "IO_Cpnl_TmdRun_bt";
-			this.IO_Cpnl_TmdRun_bt.Size = new System.Drawing.Size(65, TESTMD_ERROR);
+			this.IO_Cpnl_TmdRun_bt.Size = new System.Drawing.Size(65, 28);
 			this.IO_Cpnl_TmdRun_bt.TabIndex = 6;
 			this.IO_Cpnl_TmdRun_bt.Text = "RUN";
 			this.IO_Cpnl_TmdRun_bt.UseVisualStyleBackColor = true;
@@ -138,7 +138,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_TmdStop_bt.ForeColor = Color.Green;
 			this.IO_Cpnl_TmdStop_bt.Location = new System.Drawing.Point(104, 83);
 			this.IO_Cpnl_TmdStop_bt.Name = "IO_Cpnl_TmdStop_bt";
-			this.IO_Cpnl_TmdStop_bt.Size = new System.Drawing.Size(70, TESTMD_ERROR);
+			this.IO_Cpnl_TmdStop_bt.Size = new System.Drawing.Size(70, 28);
 			this.IO_Cpnl_TmdStop_bt.TabIndex = 7;
 			this.IO_Cpnl_TmdStop_bt.Text = "STOP";
 			this.IO_Cpnl_TmdStop_bt.UseVisualStyleBackColor = true;
@@ -173,7 +173,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_LogStart_bt.ForeColor = Color.Purple;
 			this.IO_Cpnl_LogStart_bt.Location = new System.Drawing.Point(16, 45);
 			this.IO_Cpnl_LogStart_bt.Name = "IO_Cpnl_LogStart_bt";
-			this.IO_Cpnl_LogStart_bt.Size = new System.Drawing.Size(65, TESTMD_ERROR);
+			this.IO_Cpnl_LogStart_bt.Size = new System.Drawing.Size(65, 28);
 			this.IO_Cpnl_LogStart_bt.TabIndex = 2;
 			this.IO_Cpnl_LogStart_bt.Text = "START";
 			this.IO_Cpnl_LogStart_bt.UseVisualStyleBackColor = true;
@@ -196,7 +196,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_LogStop_bt.ForeColor = Color.Purple;
 			this.IO_Cpnl_LogStop_bt.Location = new System.Drawing.Point(91, 45);
 			this.IO_Cpnl_LogStop_bt.Name = "IO_Cpnl_LogStop_bt";
-			this.IO_Cpnl_LogStop_bt.Size = new System.Drawing.Size(65, TESTMD_ERROR);
+			this.IO_Cpnl_LogStop_bt.Size = new System.Drawing.Size(65, 28);
 			this.IO_Cpnl_LogStop_bt.TabIndex = 3;
 			this.IO_Cpnl_LogStop_bt.Text = "STOP";
 			this.IO_Cpnl_LogStop_bt.UseVisualStyleBackColor = true;
@@ -206,9 +206,9 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_LogSamp_lbl.AutoSize = true;
 			this.IO_Cpnl_LogSamp_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.IO_Cpnl_LogSamp_lbl.ForeColor = Color.Purple;
-			this.IO_Cpnl_LogSamp_lbl.Location = new System.Drawing.Point(GO_FUNC_TMCSV, TESTMD_LOAD_INI);
+			this.IO_Cpnl_LogSamp_lbl.Location = new System.Drawing.Point(10, 22);
 			this.IO_Cpnl_LogSamp_lbl.Name = "IO_Cpnl_LogSamp_lbl";
-			this.IO_Cpnl_LogSamp_lbl.Size = new System.Drawing.Size(74, GO_FUNC_TMCNT);
+			this.IO_Cpnl_LogSamp_lbl.Size = new System.Drawing.Size(74, 13);
 			this.IO_Cpnl_LogSamp_lbl.TabIndex = 0;
 			this.IO_Cpnl_LogSamp_lbl.Text = "Sampling [s]";
 
@@ -216,9 +216,9 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_IdnL_lbl.AutoSize = true;
 			this.IO_Cpnl_IdnL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.IO_Cpnl_IdnL_lbl.ForeColor = Color.MediumBlue;
-			this.IO_Cpnl_IdnL_lbl.Location = new System.Drawing.Point(GO_FUNC_TMCSV, TESTMD_SET_NO);
+			this.IO_Cpnl_IdnL_lbl.Location = new System.Drawing.Point(10, 21);
 			this.IO_Cpnl_IdnL_lbl.Name = "IO_Cpnl_IdnL_lbl";
-			this.IO_Cpnl_IdnL_lbl.Size = new System.Drawing.Size(140, GO_FUNC_TMCNT);
+			this.IO_Cpnl_IdnL_lbl.Size = new System.Drawing.Size(140, 13);
 			this.IO_Cpnl_IdnL_lbl.TabIndex = 0;
 			this.IO_Cpnl_IdnL_lbl.Text = "Model , Serilal , Version";
 
@@ -274,11 +274,11 @@ namespace PSW_UsbLogging
 			this.IO_StsBitCode_dgv.DefaultCellStyle = dataGridViewCellStyle2;
 			this.IO_StsBitCode_dgv.Enabled = false;
 			this.IO_StsBitCode_dgv.EnableHeadersVisualStyles = false;
-			this.IO_StsBitCode_dgv.Location = new System.Drawing.Point(GO_FUNC_TMSP, TESTMD_SET_NO);
+			this.IO_StsBitCode_dgv.Location = new System.Drawing.Point(14, 21);
 			this.IO_StsBitCode_dgv.MultiSelect = false;
 			this.IO_StsBitCode_dgv.Name = "IO_StsBitCode_dgv";
 			this.IO_StsBitCode_dgv.RowHeadersVisible = false;
-			this.IO_StsBitCode_dgv.RowTemplate.Height = TESTMD_SET_NO;
+			this.IO_StsBitCode_dgv.RowTemplate.Height = 21;
 			this.IO_StsBitCode_dgv.Size = new System.Drawing.Size(468, 54);
 			this.IO_StsBitCode_dgv.TabIndex = 0;
 
@@ -336,7 +336,7 @@ namespace PSW_UsbLogging
 			this.IO_Log_LastData_chk.Location = new System.Drawing.Point(750, 9);
 			this.IO_Log_LastData_chk.Name = "IO_Log_LastData_chk";
 			this.IO_Log_LastData_chk.Size = new System.Drawing.Size(77, 17);
-			this.IO_Log_LastData_chk.TabIndex = GO_FUNC_TMRUN;
+			this.IO_Log_LastData_chk.TabIndex = 12;
 			this.IO_Log_LastData_chk.Text = "Last data";
 			this.IO_Log_LastData_chk.UseVisualStyleBackColor = true;
 			this.IO_Log_LastData_chk.Click += new System.EventHandler(this.IO_Log_LastData_chk_Click);
@@ -345,7 +345,7 @@ namespace PSW_UsbLogging
 			this.IO_Conect_gb.Controls.Add(this.IO_Con_Open_bt);
 			this.IO_Conect_gb.Controls.Add(this.IO_Con_Close_bt);
 			this.IO_Conect_gb.ForeColor = Color.MediumBlue;
-			this.IO_Conect_gb.Location = new System.Drawing.Point(239, GO_FUNC_TMCSV);
+			this.IO_Conect_gb.Location = new System.Drawing.Point(239, 10);
 			this.IO_Conect_gb.Name = "IO_Conect_gb";
 			this.IO_Conect_gb.Size = new System.Drawing.Size(156, 59);
 			this.IO_Conect_gb.TabIndex = 5;
@@ -355,9 +355,9 @@ namespace PSW_UsbLogging
 			// IO_Con_Open_bt
 			this.IO_Con_Open_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
 			this.IO_Con_Open_bt.ForeColor = Color.Green;
-			this.IO_Con_Open_bt.Location = new System.Drawing.Point(GO_FUNC_TMCNT, 17);
+			this.IO_Con_Open_bt.Location = new System.Drawing.Point(13, 17);
 			this.IO_Con_Open_bt.Name = "IO_Con_Open_bt";
-			this.IO_Con_Open_bt.Size = new System.Drawing.Size(65, TESTMD_SEND_MEM);
+			this.IO_Con_Open_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Con_Open_bt.TabIndex = 0;
 			this.IO_Con_Open_bt.Text = "OPEN";
 			this.IO_Con_Open_bt.UseVisualStyleBackColor = true;
@@ -369,7 +369,7 @@ namespace PSW_UsbLogging
 			this.IO_Con_Close_bt.ForeColor = Color.Red;
 			this.IO_Con_Close_bt.Location = new System.Drawing.Point(84, 18);
 			this.IO_Con_Close_bt.Name = "IO_Con_Close_bt";
-			this.IO_Con_Close_bt.Size = new System.Drawing.Size(65, TESTMD_SEND_MEM);
+			this.IO_Con_Close_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Con_Close_bt.TabIndex = 1;
 			this.IO_Con_Close_bt.Text = "CLOSE";
 			this.IO_Con_Close_bt.UseVisualStyleBackColor = true;
@@ -445,9 +445,9 @@ namespace PSW_UsbLogging
 			this.IO_UnitSel_dgv.Name = "IO_UnitSel_dgv";
 			this.IO_UnitSel_dgv.ReadOnly = true;
 			this.IO_UnitSel_dgv.RowHeadersVisible = false;
-			this.IO_UnitSel_dgv.RowTemplate.Height = TESTMD_SET_NO;
+			this.IO_UnitSel_dgv.RowTemplate.Height = 21;
 			this.IO_UnitSel_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.IO_UnitSel_dgv.Size = new System.Drawing.Size(187, TESTMD_SEND_TST);
+			this.IO_UnitSel_dgv.Size = new System.Drawing.Size(187, 33);
 			this.IO_UnitSel_dgv.TabIndex = 1;
 			this.IO_UnitSel_dgv.Click += new System.EventHandler(this.IO_UnitSel_dgv_Click);
 			this.IO_UnitSel_dgv.KeyUp += new System.Windows.Forms.KeyEventHandler(this.IO_UnitSel_dgv_KeyUp);
@@ -481,7 +481,7 @@ namespace PSW_UsbLogging
 			this.IO_StsList_lbl.AutoSize = true;
 			this.IO_StsList_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.IO_StsList_lbl.ForeColor = Color.MediumBlue;
-			this.IO_StsList_lbl.Location = new System.Drawing.Point(409, GO_FUNC_TMCSV);
+			this.IO_StsList_lbl.Location = new System.Drawing.Point(409, 10);
 			this.IO_StsList_lbl.Name = "IO_StsList_lbl";
 			this.IO_StsList_lbl.Size = new System.Drawing.Size(131, 15);
 			this.IO_StsList_lbl.TabIndex = 2;
@@ -502,7 +502,7 @@ namespace PSW_UsbLogging
 			dataGridViewCellStyle8.SelectionForeColor = SystemColors.HighlightText;
 			dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.IO_StsList_dgv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
-			this.IO_StsList_dgv.ColumnHeadersHeight = TESTMD_SET_NO;
+			this.IO_StsList_dgv.ColumnHeadersHeight = 21;
 			this.IO_StsList_dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.IO_StsList_dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.IO_StsList_Col_00,
@@ -522,7 +522,7 @@ namespace PSW_UsbLogging
 			this.IO_StsList_dgv.Name = "IO_StsList_dgv";
 			this.IO_StsList_dgv.ReadOnly = true;
 			this.IO_StsList_dgv.RowHeadersVisible = false;
-			this.IO_StsList_dgv.RowTemplate.Height = TESTMD_SET_NO;
+			this.IO_StsList_dgv.RowTemplate.Height = 21;
 			this.IO_StsList_dgv.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.IO_StsList_dgv.Size = new System.Drawing.Size(234, 127);
 			this.IO_StsList_dgv.TabIndex = 3;
@@ -534,7 +534,7 @@ namespace PSW_UsbLogging
 			this.IO_StsList_Col_00.Name = "IO_StsList_Col_00";
 			this.IO_StsList_Col_00.ReadOnly = true;
 			this.IO_StsList_Col_00.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-			this.IO_StsList_Col_00.Width = TESTMD_SEND_END;
+			this.IO_StsList_Col_00.Width = 35;
 
 			// IO_StsList_Col_01
 			dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -574,7 +574,7 @@ namespace PSW_UsbLogging
 			this.IO_Log_Data_lbl.Location = new System.Drawing.Point(661, 30);
 			this.IO_Log_Data_lbl.Name = "IO_Log_Data_lbl";
 			this.IO_Log_Data_lbl.Size = new System.Drawing.Size(84, 18);
-			this.IO_Log_Data_lbl.TabIndex = GO_FUNC_TMCNT;
+			this.IO_Log_Data_lbl.TabIndex = 13;
 			this.IO_Log_Data_lbl.Text = "Loging data";
 
 			// IO_Log_Data_dgv
@@ -615,10 +615,10 @@ namespace PSW_UsbLogging
 			this.IO_Log_Data_dgv.Name = "IO_Log_Data_dgv";
 			this.IO_Log_Data_dgv.ReadOnly = true;
 			this.IO_Log_Data_dgv.RowHeadersVisible = false;
-			this.IO_Log_Data_dgv.RowTemplate.Height = TESTMD_SET_NO;
+			this.IO_Log_Data_dgv.RowTemplate.Height = 21;
 			this.IO_Log_Data_dgv.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.IO_Log_Data_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.IO_Log_Data_dgv.Size = new System.Drawing.Size(433, ST_OPEN_IDN);
+			this.IO_Log_Data_dgv.Size = new System.Drawing.Size(433, 513);
 			this.IO_Log_Data_dgv.TabIndex = 19;
 
 			// IO_Log_Data_Col_00
@@ -679,7 +679,7 @@ namespace PSW_UsbLogging
 			this.IO_UnitSel_lbl.AutoSize = true;
 			this.IO_UnitSel_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.IO_UnitSel_lbl.ForeColor = Color.MediumBlue;
-			this.IO_UnitSel_lbl.Location = new System.Drawing.Point(31, GO_FUNC_TMCSV);
+			this.IO_UnitSel_lbl.Location = new System.Drawing.Point(31, 10);
 			this.IO_UnitSel_lbl.Name = "IO_UnitSel_lbl";
 			this.IO_UnitSel_lbl.Size = new System.Drawing.Size(77, 15);
 			this.IO_UnitSel_lbl.TabIndex = 0;
@@ -710,7 +710,7 @@ namespace PSW_UsbLogging
 			this.tabPage3.Controls.Add(this.GO_GrpSel_dgv);
 			this.tabPage3.Controls.Add(this.GO_GrpSel_lbl);
 			this.tabPage3.Controls.Add(this.GO_GrpData_dgv);
-			this.tabPage3.Location = new System.Drawing.Point(4, TESTMD_STANDBY);
+			this.tabPage3.Location = new System.Drawing.Point(4, 26);
 			this.tabPage3.Name = "tabPage3";
 			this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
 			this.tabPage3.Size = new System.Drawing.Size(1110, 578);
@@ -720,7 +720,7 @@ namespace PSW_UsbLogging
 			// GO_TestMode_chk
 			this.GO_TestMode_chk.AutoSize = true;
 			this.GO_TestMode_chk.ForeColor = Color.MediumVioletRed;
-			this.GO_TestMode_chk.Location = new System.Drawing.Point(501, TESTMD_SEND_ERR);
+			this.GO_TestMode_chk.Location = new System.Drawing.Point(501, 36);
 			this.GO_TestMode_chk.Name = "GO_TestMode_chk";
 			this.GO_TestMode_chk.Size = new System.Drawing.Size(86, 17);
 			this.GO_TestMode_chk.TabIndex = 3;
@@ -732,7 +732,7 @@ namespace PSW_UsbLogging
 			this.GO_Cont_AllUnit_chk.AutoSize = true;
 			this.GO_Cont_AllUnit_chk.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_Cont_AllUnit_chk.ForeColor = Color.Maroon;
-			this.GO_Cont_AllUnit_chk.Location = new System.Drawing.Point(501, GO_FUNC_TMCSV);
+			this.GO_Cont_AllUnit_chk.Location = new System.Drawing.Point(501, 10);
 			this.GO_Cont_AllUnit_chk.Name = "GO_Cont_AllUnit_chk";
 			this.GO_Cont_AllUnit_chk.Size = new System.Drawing.Size(131, 19);
 			this.GO_Cont_AllUnit_chk.TabIndex = 4;
@@ -767,9 +767,9 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_E_bt.BackColor = Color.FromArgb(255, 192, 160);
 			this.GO_SelCol_E_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_SelCol_E_bt.ForeColor = Color.MediumBlue;
-			this.GO_SelCol_E_bt.Location = new System.Drawing.Point(107, TESTMD_ON_PROG);
+			this.GO_SelCol_E_bt.Location = new System.Drawing.Point(107, 25);
 			this.GO_SelCol_E_bt.Name = "GO_SelCol_E_bt";
-			this.GO_SelCol_E_bt.Size = new System.Drawing.Size(TESTMD_STANDBY, TESTMD_LDWT_NXT);
+			this.GO_SelCol_E_bt.Size = new System.Drawing.Size(26, 24);
 			this.GO_SelCol_E_bt.TabIndex = 6;
 			this.GO_SelCol_E_bt.Text = "E";
 			this.GO_SelCol_E_bt.UseVisualStyleBackColor = false;
@@ -779,9 +779,9 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_A_bt.BackColor = Color.FromArgb(255, 192, 160);
 			this.GO_SelCol_A_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_SelCol_A_bt.ForeColor = Color.MediumBlue;
-			this.GO_SelCol_A_bt.Location = new System.Drawing.Point(3, TESTMD_ON_PROG);
+			this.GO_SelCol_A_bt.Location = new System.Drawing.Point(3, 25);
 			this.GO_SelCol_A_bt.Name = "GO_SelCol_A_bt";
-			this.GO_SelCol_A_bt.Size = new System.Drawing.Size(TESTMD_STANDBY, TESTMD_LDWT_NXT);
+			this.GO_SelCol_A_bt.Size = new System.Drawing.Size(26, 24);
 			this.GO_SelCol_A_bt.TabIndex = 2;
 			this.GO_SelCol_A_bt.Text = "A";
 			this.GO_SelCol_A_bt.UseVisualStyleBackColor = false;
@@ -792,7 +792,7 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_All_bt.ForeColor = Color.MediumBlue;
 			this.GO_SelCol_All_bt.Location = new System.Drawing.Point(55, 1);
 			this.GO_SelCol_All_bt.Name = "GO_SelCol_All_bt";
-			this.GO_SelCol_All_bt.Size = new System.Drawing.Size(76, TESTMD_LDWT_NXT);
+			this.GO_SelCol_All_bt.Size = new System.Drawing.Size(76, 24);
 			this.GO_SelCol_All_bt.TabIndex = 1;
 			this.GO_SelCol_All_bt.Text = "ALL";
 			this.GO_SelCol_All_bt.UseVisualStyleBackColor = false;
@@ -802,9 +802,9 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_B_bt.BackColor = Color.FromArgb(255, 192, 160);
 			this.GO_SelCol_B_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_SelCol_B_bt.ForeColor = Color.MediumBlue;
-			this.GO_SelCol_B_bt.Location = new System.Drawing.Point(29, TESTMD_ON_PROG);
+			this.GO_SelCol_B_bt.Location = new System.Drawing.Point(29, 25);
 			this.GO_SelCol_B_bt.Name = "GO_SelCol_B_bt";
-			this.GO_SelCol_B_bt.Size = new System.Drawing.Size(TESTMD_STANDBY, TESTMD_LDWT_NXT);
+			this.GO_SelCol_B_bt.Size = new System.Drawing.Size(26, 24);
 			this.GO_SelCol_B_bt.TabIndex = 3;
 			this.GO_SelCol_B_bt.Text = "B";
 			this.GO_SelCol_B_bt.UseVisualStyleBackColor = false;
@@ -814,9 +814,9 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_D_bt.BackColor = Color.FromArgb(255, 192, 160);
 			this.GO_SelCol_D_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_SelCol_D_bt.ForeColor = Color.MediumBlue;
-			this.GO_SelCol_D_bt.Location = new System.Drawing.Point(81, TESTMD_ON_PROG);
+			this.GO_SelCol_D_bt.Location = new System.Drawing.Point(81, 25);
 			this.GO_SelCol_D_bt.Name = "GO_SelCol_D_bt";
-			this.GO_SelCol_D_bt.Size = new System.Drawing.Size(TESTMD_STANDBY, TESTMD_LDWT_NXT);
+			this.GO_SelCol_D_bt.Size = new System.Drawing.Size(26, 24);
 			this.GO_SelCol_D_bt.TabIndex = 5;
 			this.GO_SelCol_D_bt.Text = "D";
 			this.GO_SelCol_D_bt.UseVisualStyleBackColor = false;
@@ -826,9 +826,9 @@ namespace PSW_UsbLogging
 			this.GO_SelCol_C_bt.BackColor = Color.FromArgb(255, 192, 160);
 			this.GO_SelCol_C_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(128)));
 			this.GO_SelCol_C_bt.ForeColor = Color.MediumBlue;
-			this.GO_SelCol_C_bt.Location = new System.Drawing.Point(55, TESTMD_ON_PROG);
+			this.GO_SelCol_C_bt.Location = new System.Drawing.Point(55, 25);
 			this.GO_SelCol_C_bt.Name = "GO_SelCol_C_bt";
-			this.GO_SelCol_C_bt.Size = new System.Drawing.Size(TESTMD_STANDBY, TESTMD_LDWT_NXT);
+			this.GO_SelCol_C_bt.Size = new System.Drawing.Size(26, 24);
 			this.GO_SelCol_C_bt.TabIndex = 4;
 			this.GO_SelCol_C_bt.Text = "C";
 			this.GO_SelCol_C_bt.UseVisualStyleBackColor = false;
@@ -838,7 +838,7 @@ namespace PSW_UsbLogging
 			this.GO_Aoff_gb.Controls.Add(this.GO_Aoff_Set_bt);
 			this.GO_Aoff_gb.Controls.Add(this.GO_Aoff_Cancel_bt);
 			this.GO_Aoff_gb.ForeColor = Color.SaddleBrown;
-			this.GO_Aoff_gb.Location = new System.Drawing.Point(885, ST_OPEN_ST);
+			this.GO_Aoff_gb.Location = new System.Drawing.Point(885, 512);
 			this.GO_Aoff_gb.Name = "GO_Aoff_gb";
 			this.GO_Aoff_gb.Size = new System.Drawing.Size(215, 55);
 			this.GO_Aoff_gb.TabIndex = 20;
@@ -850,7 +850,7 @@ namespace PSW_UsbLogging
 			this.GO_Aoff_Set_bt.ForeColor = Color.SaddleBrown;
 			this.GO_Aoff_Set_bt.Location = new System.Drawing.Point(47, 19);
 			this.GO_Aoff_Set_bt.Name = "GO_Aoff_Set_bt";
-			this.GO_Aoff_Set_bt.Size = new System.Drawing.Size(70, TESTMD_ERROR);
+			this.GO_Aoff_Set_bt.Size = new System.Drawing.Size(70, 28);
 			this.GO_Aoff_Set_bt.TabIndex = 0;
 			this.GO_Aoff_Set_bt.Text = "SET";
 			this.GO_Aoff_Set_bt.UseVisualStyleBackColor = true;
@@ -861,7 +861,7 @@ namespace PSW_UsbLogging
 			this.GO_Aoff_Cancel_bt.ForeColor = Color.SaddleBrown;
 			this.GO_Aoff_Cancel_bt.Location = new System.Drawing.Point(136, 19);
 			this.GO_Aoff_Cancel_bt.Name = "GO_Aoff_Cancel_bt";
-			this.GO_Aoff_Cancel_bt.Size = new System.Drawing.Size(70, TESTMD_ERROR);
+			this.GO_Aoff_Cancel_bt.Size = new System.Drawing.Size(70, 28);
 			this.GO_Aoff_Cancel_bt.TabIndex = 1;
 			this.GO_Aoff_Cancel_bt.Text = "CANCEL";
 			this.GO_Aoff_Cancel_bt.UseVisualStyleBackColor = true;
@@ -871,8 +871,8 @@ namespace PSW_UsbLogging
 			this.GO_SelCheck_lbl.ForeColor = Color.MediumBlue;
 			this.GO_SelCheck_lbl.Location = new System.Drawing.Point(637, 267);
 			this.GO_SelCheck_lbl.Name = "GO_SelCheck_lbl";
-			this.GO_SelCheck_lbl.Size = new System.Drawing.Size(128, GO_FUNC_TMSP);
-			this.GO_SelCheck_lbl.TabIndex = GO_FUNC_TMSP;
+			this.GO_SelCheck_lbl.Size = new System.Drawing.Size(128, 14);
+			this.GO_SelCheck_lbl.TabIndex = 14;
 			this.GO_SelCheck_lbl.Text = "(Multiple choices)";
 			this.GO_SelCheck_lbl.TextAlign = ContentAlignment.TopCenter;
 
