@@ -39,7 +39,7 @@ namespace PSW_UsbLogging
 		void IO_Init_Table()
 		{	//----- Visual済み
 			IO_UnitSel_dgv.ColumnHeadersVisible = false;
-			Create_DefDgv(TESTMD_LOAD_INI, 1, 1, false, IO_UnitSel_dgv);  //No.列初期化
+			Create_DefDgv(22, 1, 1, false, IO_UnitSel_dgv);  //No.列初期化
 			for(int clm=0;clm<1;clm++)
 			{
 				for(int row=0; row<IO_UnitSel_dgv.ColumnCount; row++)
@@ -49,12 +49,12 @@ namespace PSW_UsbLogging
 				}
 			}
 			Create_DefDgv(LOG_ST_NUMROW, 0, 5, true, IO_StsList_dgv);   //ステータスリスト初期化
-			Create_DefDgv(LOG_ST_NUMROW, 0, TESTMD_LDWT_NXT, true, IO_Log_Data_dgv);   //ログデータ欄初期化
+			Create_DefDgv(LOG_ST_NUMROW, 0, 24, true, IO_Log_Data_dgv);   //ログデータ欄初期化
 			Create_DefDgv(18, 16, 16, false, IO_StsBitCode_dgv); //ステータスコード表示初期化
 			// The group box size is derived from the grid size plus margins taken from unrelated
 			// constants; changing those constants moves this layout.
-			IO_StsBirCode_gb.Width  = IO_StsBitCode_dgv.Width  + TESTMD_ERROR;
-			IO_StsBirCode_gb.Height = IO_StsBitCode_dgv.Height + TESTMD_SEND_END;
+			IO_StsBirCode_gb.Width  = IO_StsBitCode_dgv.Width  + 28;
+			IO_StsBirCode_gb.Height = IO_StsBitCode_dgv.Height + 35;
 			IO_StsBirCode_gb.Top  = IO_Cpnl_gb.Top;
 			IO_StsBirCode_gb.Left = IO_Cpnl_gb.Left+IO_Cpnl_gb.Width-IO_StsBirCode_gb.Width;
 
@@ -535,7 +535,7 @@ namespace PSW_UsbLogging
 			{
 				// A confirmation is asked only while logging is active; stopping an idle log goes
 				// straight through.
-				if( !YesNo_ChkMessageBox(s_Run_Msg[TESTMD_SEND_END,s_Language])) {
+				if( !YesNo_ChkMessageBox(s_Run_Msg[35,s_Language])) {
 					return;
 				}
 			}

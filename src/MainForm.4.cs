@@ -10,8 +10,6 @@ namespace PSW_UsbLogging
 {
     public partial class MainForm : Form
     {
-        private const int LOG_ERR_MAX = 500;            // グラフ描画幅 [pixel]
-
         private bool            s_Gr_Update;
         private int             s_Gr_SelMem;
         private int             s_Gr_NumData;
@@ -307,7 +305,7 @@ namespace PSW_UsbLogging
 
             int x_pos = 100;
             int y_pos = 20;
-            int w_max = LOG_ERR_MAX;
+            int w_max = 500;
             int w_cur = 220;
             int margin = 30;
             switch (s_Gr_ItemRd)
@@ -724,7 +722,7 @@ namespace PSW_UsbLogging
         {
             if ((sa % coff) != 0) return false;
             // Integer division; coff must be a multiple of the divisor for the count to be exact.
-            ydiv = coff / ((yw == 1) ? GO_FUNC_TMCSV : 5);
+            ydiv = coff / ((yw == 1) ? 10 : 5);
             return true;
         }
 
@@ -732,15 +730,15 @@ namespace PSW_UsbLogging
         {
             //0.3499999 -> 35
             string st = (max - min).ToString("E2");
-            int sa = int.Parse(st.Substring(0, 1)) * GO_FUNC_TMCSV + int.Parse(st.Substring(2, 1));
-            int cnt = GO_FUNC_TMCSV;
-            if (TESTMD_ON_PROG == sa) {
+            int sa = int.Parse(st.Substring(0, 1)) * 10 + int.Parse(st.Substring(2, 1));
+            int cnt = 10;
+            if (25 == sa) {
                 return false;
             }
 
-            if (GO_FUNC_TMCK < sa)
+            if (11 < sa)
             {
-                int su = (TESTMD_LOAD_INI < sa) ? ((55 < sa) ? GO_FUNC_TMCSV : 5) : 2;
+                int su = (22 < sa) ? ((55 < sa) ? 10 : 5) : 2;
                 if ((sa % su) == 0)
                 {
                     cnt = sa / su;
@@ -748,9 +746,9 @@ namespace PSW_UsbLogging
             }
             else
             {
-                if (sa == GO_FUNC_TMCK)
+                if (sa == 11)
                 {
-                    cnt = GO_FUNC_TMCK;
+                    cnt = 11;
                 }
             }
             div = cnt;
@@ -872,11 +870,10 @@ namespace PSW_UsbLogging
 
         private void Log_GraphPenSet(int line, int cor)
         {
-            // The width is the remainder and the dash style is the quotient of line by
-            // GO_FUNC_TMCSV.
-            s_Log_SelectPen.Width = (float)(line % GO_FUNC_TMCSV);
+            // The width is the remainder and the dash style is the quotient of line by 10.
+            s_Log_SelectPen.Width = (float)(line % 10);
             s_Log_SelectPen.Brush = GraphColor(cor);
-            switch (line / GO_FUNC_TMCSV)
+            switch (line / 10)
             {
                 case 1: s_Log_SelectPen.DashStyle = DashStyle.Dash; break;
                 case 2: s_Log_SelectPen.DashStyle = DashStyle.Dot; break;

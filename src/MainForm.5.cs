@@ -483,9 +483,9 @@ namespace PSW_UsbLogging
                                       // reply marks the channel as standby.
                                       a_pdat.g_LogEnable[c]=(str[j++].Trim()=="2")?true:false;
                                       if(a_pdat.g_LogEnable[c])
-                                      { Bk_Set_LogMsgStr("1",b_UnitNo+c,s_Run_Msg[TESTMD_ON_PROG ,s_Language]);
+                                      { Bk_Set_LogMsgStr("1",b_UnitNo+c,s_Run_Msg[25 ,s_Language]);
                                       }else{
-                                        Bk_Set_LogMsgStr("5",b_UnitNo+c,s_Run_Msg[TESTMD_STANDBY,s_Language]);
+                                        Bk_Set_LogMsgStr("5",b_UnitNo+c,s_Run_Msg[26,s_Language]);
                                       }
                                     }}
 
@@ -529,7 +529,7 @@ namespace PSW_UsbLogging
                                       a_ste=ST_LOG_MEAS;
                                     }else{
                                       Bk_Log_DataFlash(ref a_pdat,ref a_if);
-                                      Bk_Set_LogMsgStr("1",b_UnitNo+k,s_Run_Msg[TESTMD_START,s_Language]);
+                                      Bk_Set_LogMsgStr("1",b_UnitNo+k,s_Run_Msg[27,s_Language]);
                                       a_ste = ST_LOG_END;
                                     }
                                     break;
@@ -568,7 +568,7 @@ namespace PSW_UsbLogging
                                       }
                                     }
                                     Bk_Log_DataFlash(ref a_pdat,ref a_if);
-                                    Bk_Set_LogMsgStr("1",b_UnitNo+k,s_Run_Msg[TESTMD_START,s_Language]);
+                                    Bk_Set_LogMsgStr("1",b_UnitNo+k,s_Run_Msg[27,s_Language]);
                                     a_ste = ST_LOG_CL_END;
                                     break;
 
@@ -1143,13 +1143,13 @@ namespace PSW_UsbLogging
             //
             case 27:
               if (1 == s_PswDat[b_UnitNo].g_MaxCh) {
-                Bk_Set_LogMsgStr("1",b_UnitNo,s_Run_Msg[GO_FUNC_TMCSV,s_Language]+s_PswDat[b_UnitNo].g_SetTesNo.ToString());
+                Bk_Set_LogMsgStr("1",b_UnitNo,s_Run_Msg[10,s_Language]+s_PswDat[b_UnitNo].g_SetTesNo.ToString());
                 a_pdat.g_TsStop_Enb[0]      = false;
                 a_ste = ST_TS_S_SQ_RN1_COM;
                 break;
               }
               if (3 < k) {
-                Bk_Set_LogMsgStr("1",b_UnitNo+e,s_Run_Msg[GO_FUNC_TMCSV,s_Language]+s_PswDat[b_UnitNo+e].g_SetTesNo.ToString());
+                Bk_Set_LogMsgStr("1",b_UnitNo+e,s_Run_Msg[10,s_Language]+s_PswDat[b_UnitNo+e].g_SetTesNo.ToString());
                 a_pdat.g_TsStop_Enb[e]      = false;
                 a_ste = ST_TS_S_SQ_RN0_COM+(1<<e);
                 break;
@@ -1163,7 +1163,7 @@ namespace PSW_UsbLogging
               for (sr = 0; sr < s_PswDat[b_UnitNo].g_MaxCh; sr++, sc <<= 1) {
                 if ((k == a_pdat.g_Req_TsGrp[sr]) && (b_TestGrpId[k]==a_pdat.g_Req_TsId[sr])) {
                   sm|=sc;
-                   Bk_Set_LogMsgStr("1",b_UnitNo+sr,s_Run_Msg[GO_FUNC_TMCSV,s_Language]+s_PswDat[b_UnitNo+sr].g_SetTesNo.ToString());
+                   Bk_Set_LogMsgStr("1",b_UnitNo+sr,s_Run_Msg[10,s_Language]+s_PswDat[b_UnitNo+sr].g_SetTesNo.ToString());
                    a_pdat.g_TsStop_Enb[sr]    = false;
                    a_pdat.b_Test_LdTimer[sr].Stop();
                    a_pdat.b_Test_ChState[sr]  = 0;
@@ -1214,7 +1214,7 @@ namespace PSW_UsbLogging
             //
             case 34:
               if(0 < a_pdat.b_Test_RcvBuf[e].Length) {
-                  Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[GO_FUNC_TMCK,s_Language]);
+                  Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[11,s_Language]);
                   t_ste = TESTMD_SEND_ERR;
                   return;
               }
@@ -1225,7 +1225,7 @@ namespace PSW_UsbLogging
             case 35:
               if(0 < a_pdat.b_Test_RcvBuf[e].Length) {
                 t_ste = TESTMD_SEND_ERR;
-                Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[GO_FUNC_TMRUN,s_Language]);
+                Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[12,s_Language]);
                 return;
               }
               s_PswDat[b_UnitNo+e].g_ProChk         = "o";

@@ -26,10 +26,10 @@ namespace PSW_UsbLogging {
             // IndexOf searches the whole message, so the first occurrence must lie past opos. ON/1
             // is tested before OFF/0.
             if(opos < msg.IndexOf(" ON") || opos < msg.IndexOf(" 1")) {
-                Bk_Set_LogMsgStr("1", b_UnitNo + ieb, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON");
+                Bk_Set_LogMsgStr("1", b_UnitNo + ieb, s_Run_Msg[13, s_Language] + "ON");
             }
             else if(opos < msg.IndexOf(" OFF") || opos < msg.IndexOf(" 0")){
-                Bk_Set_LogMsgStr("1", b_UnitNo + ieb, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF");
+                Bk_Set_LogMsgStr("1", b_UnitNo + ieb, s_Run_Msg[13, s_Language] + "OFF");
             }
         }
 
@@ -104,13 +104,13 @@ namespace PSW_UsbLogging {
                 string top = s_UR_DatForder[no];
                 if(!Check_Folder(top)) {
                     Bk_Set_LogMsgStr("5", uno, s_Run_Msg[
-                        GO_FUNC_TMSP, s_Language]);					                                    //Root Dir nothing
+                        14, s_Language]);					                                    //Root Dir nothing
                     return false;
                 }
                 // A save folder name shorter than 8 characters is refused before anything is
                 // created.
                 if(s_PswDat[uno].g_SaveFd.Length < 8) {
-                    Bk_Set_LogMsgStr("5", uno, s_Run_Msg[TESTMD_SEND_MEM, s_Language]);                     //Folder Name nothing
+                    Bk_Set_LogMsgStr("5", uno, s_Run_Msg[32, s_Language]);                     //Folder Name nothing
                     return false;
                 }
                 string tmp = top + "\\" + s_PswDat[uno].g_SaveFd;
@@ -167,7 +167,7 @@ namespace PSW_UsbLogging {
                 a_if.s_SendBuf488[ip] = b_CsvBuf488[i];
                 ip++;
             }
-            a_if.s_SendBuf488[ip] = GO_FUNC_TMCSV;
+            a_if.s_SendBuf488[ip] = 0x0A;
             return "";
         }
         //*******************************************************************************************************************************
@@ -191,7 +191,7 @@ namespace PSW_UsbLogging {
                 a_ste = ST_CLOSE_ERR;
                 b_UnitWait[b_UnitNo].Stop();
                 Bk_Set_LogMsgStr("7", b_UnitNo + ach, s_Run_Msg[
-                    TESTMD_SEND_CSV, s_Language]);                                           //error:send
+                    34, s_Language]);                                           //error:send
             }
             // Completion is signalled only when the send position has returned to 0. Callers poll
             // until then.
@@ -465,7 +465,7 @@ namespace PSW_UsbLogging {
             int pno = b_UnitNo + a_if.g_LogGetCh;
             try {
                 byte[] abuf=a_if.g_LogBdat.ToArray();
-                if(abuf.Length < GO_FUNC_TMSP) {
+                if(abuf.Length < 14) {
                     return false;
                 }
                 
@@ -580,9 +580,9 @@ namespace PSW_UsbLogging {
                     wwi += dgv.Columns[x].Width;
                 }
             }
-            // The width is the sum of visible columns, plus TESTMD_LDWT_FST for a scroll bar or 3
+            // The width is the sum of visible columns, plus 23 for a scroll bar or 3
             // without one.
-            dgv.Width = wwi + ((bar) ? TESTMD_LDWT_FST : 3);
+            dgv.Width = wwi + ((bar) ? 23 : 3);
             return;
         }
         //******************************************************************************************
@@ -941,7 +941,7 @@ namespace PSW_UsbLogging {
         //******************************************************************************************
         //テストモード用csvファイルの選択 -> s_CsvFpath
         private bool SelDlg_CsvFile() {
-            string fname = OpenDlg_FileName(s_CsvFpath, "csv (*.csv)|*.csv|All (*.*)|*.*", s_SingleOpe_tab[TESTMD_LDWT_FST, s_Language]);
+            string fname = OpenDlg_FileName(s_CsvFpath, "csv (*.csv)|*.csv|All (*.*)|*.*", s_SingleOpe_tab[23, s_Language]);
             if(fname.Length == 0) {
                 return false;
             }

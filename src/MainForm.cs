@@ -47,13 +47,13 @@ namespace PSW_UsbLogging
             UR_SaveSet_bt.Text = s_UnitReg_tab[9, s_Language];
 
             // 初期化データの書き込み
-            UR_DF_gb.Text = s_UnitReg_tab[GO_FUNC_TMCSV, s_Language];
-            UR_DF_Uinfo_lbl.Text = s_UnitReg_tab[GO_FUNC_TMCK, s_Language];
-            UR_DF_Uinfo_Col_02.HeaderText = s_UnitReg_tab[GO_FUNC_TMRUN, s_Language];
+            UR_DF_gb.Text = s_UnitReg_tab[10, s_Language];
+            UR_DF_Uinfo_lbl.Text = s_UnitReg_tab[11, s_Language];
+            UR_DF_Uinfo_Col_02.HeaderText = s_UnitReg_tab[12, s_Language];
 
             // グループの登録／削除
-            UR_GReg_lbl.Text = s_UnitReg_tab[GO_FUNC_TMCNT, s_Language];
-            UR_GReg_Cremove_bt.Text = s_UnitReg_tab[GO_FUNC_TMSP, s_Language];
+            UR_GReg_lbl.Text = s_UnitReg_tab[13, s_Language];
+            UR_GReg_Cremove_bt.Text = s_UnitReg_tab[14, s_Language];
             UR_GReg_Erase_bt.Text = s_UnitReg_tab[15, s_Language];
             UR_GReg_Asc_chk.Text = s_UnitReg_tab[16, s_Language];
 
@@ -88,13 +88,13 @@ namespace PSW_UsbLogging
             // The constants used as row numbers are shared by every table in this method, so
             // changing one of them shifts rows in s_UnitReg_tab, s_SingleOpe_tab, s_GrpOpe_tab,
             // s_AllUnit_tab and s_LogWave_tab together.
-            IO_Cpnl_DFL_lbl.Text = s_SingleOpe_tab[GO_FUNC_TMCSV, s_Language];
+            IO_Cpnl_DFL_lbl.Text = s_SingleOpe_tab[10, s_Language];
 
             // 出力設定
-            IO_Cpnl_Set_gb.Text = s_SingleOpe_tab[GO_FUNC_TMCK, s_Language];
-            IO_Cpnl_SetVolt_lbl.Text = s_SingleOpe_tab[GO_FUNC_TMRUN, s_Language];
-            IO_Cpnl_SetCurr_lbl.Text = s_SingleOpe_tab[GO_FUNC_TMCNT, s_Language];
-            IO_Cpnl_SetOut_lbl.Text = s_SingleOpe_tab[GO_FUNC_TMSP, s_Language];
+            IO_Cpnl_Set_gb.Text = s_SingleOpe_tab[11, s_Language];
+            IO_Cpnl_SetVolt_lbl.Text = s_SingleOpe_tab[12, s_Language];
+            IO_Cpnl_SetCurr_lbl.Text = s_SingleOpe_tab[13, s_Language];
+            IO_Cpnl_SetOut_lbl.Text = s_SingleOpe_tab[14, s_Language];
             IO_Cpnl_ValRead_bt.Text = s_SingleOpe_tab[15, s_Language];
 
             // ロギング
@@ -111,30 +111,30 @@ namespace PSW_UsbLogging
             IO_Cpnl_TmdOff_bt.Text = s_SingleOpe_tab[20, s_Language];
 
             // A-OFF機能
-            IO_Cpnl_Act_Aoff_chk.Text = s_SingleOpe_tab[TESTMD_SET_NO, s_Language];
+            IO_Cpnl_Act_Aoff_chk.Text = s_SingleOpe_tab[21, s_Language];
 
             // テストモード
-            IO_Cpnl_Tmd_gb.Text = s_SingleOpe_tab[TESTMD_LOAD_INI, s_Language];
-            IO_Cpnl_TmdCsv_bt.Text = s_SingleOpe_tab[TESTMD_LDWT_FST, s_Language];
-            IO_Cpnl_TmChk_bt.Text = s_SingleOpe_tab[TESTMD_LDWT_NXT, s_Language];
-            IO_Cpnl_Tmd_MsgM_lbl.Text = s_SingleOpe_tab[TESTMD_ON_PROG, s_Language];
-            IO_Cpnl_Tmd_MsgS_lbl.Text = s_SingleOpe_tab[TESTMD_STANDBY, s_Language];
-            IO_Cpnl_Tmd_MsgC_lbl.Text = s_SingleOpe_tab[TESTMD_START, s_Language];
+            IO_Cpnl_Tmd_gb.Text = s_SingleOpe_tab[22, s_Language];
+            IO_Cpnl_TmdCsv_bt.Text = s_SingleOpe_tab[23, s_Language];
+            IO_Cpnl_TmChk_bt.Text = s_SingleOpe_tab[24, s_Language];
+            IO_Cpnl_Tmd_MsgM_lbl.Text = s_SingleOpe_tab[25, s_Language];
+            IO_Cpnl_Tmd_MsgS_lbl.Text = s_SingleOpe_tab[26, s_Language];
+            IO_Cpnl_Tmd_MsgC_lbl.Text = s_SingleOpe_tab[27, s_Language];
 
             // ファイル保存
-            IO_Log_TotalL_lbl.Text = s_SingleOpe_tab[TESTMD_ERROR, s_Language];
+            IO_Log_TotalL_lbl.Text = s_SingleOpe_tab[28, s_Language];
             IO_Cpnl_OdelL_lbl.Text = s_SingleOpe_tab[29, s_Language];
 
             // スタンド操作
             IO_Scom_gb.Text = s_SingleOpe_tab[30, s_Language];
             IO_Scom_Str_lbl.Text = s_SingleOpe_tab[31, s_Language];
-            IO_Scom_Send_bt.Text = s_SingleOpe_tab[TESTMD_SEND_MEM, s_Language];
-            IO_Scom_History_lbl.Text = s_SingleOpe_tab[TESTMD_SEND_TST, s_Language];
-            IO_Scom_Clear_bt.Text = s_SingleOpe_tab[TESTMD_SEND_CSV, s_Language];
+            IO_Scom_Send_bt.Text = s_SingleOpe_tab[32, s_Language];
+            IO_Scom_History_lbl.Text = s_SingleOpe_tab[33, s_Language];
+            IO_Scom_Clear_bt.Text = s_SingleOpe_tab[34, s_Language];
 
             // ログデータ
-            IO_Log_Data_lbl.Text = s_SingleOpe_tab[TESTMD_SEND_END, s_Language];
-            IO_Log_LastData_chk.Text = s_SingleOpe_tab[TESTMD_SEND_ERR, s_Language];
+            IO_Log_Data_lbl.Text = s_SingleOpe_tab[35, s_Language];
+            IO_Log_LastData_chk.Text = s_SingleOpe_tab[36, s_Language];
 
             // ビットコードの意味
             IO_StsBirCode_gb.Text = s_SingleOpe_tab[37, s_Language];
@@ -176,15 +176,15 @@ namespace PSW_UsbLogging
             GO_GrpData_Col_08.HeaderText = s_GrpOpe_tab[7, s_Language];
             GO_GrpData_Col_09.HeaderText = s_GrpOpe_tab[8, s_Language];
             GO_GrpData_Col_10.HeaderText = s_GrpOpe_tab[9, s_Language];
-            GO_GrpData_Col_11.HeaderText = s_GrpOpe_tab[GO_FUNC_TMCSV, s_Language];
-            GO_GrpData_Col_12.HeaderText = s_GrpOpe_tab[GO_FUNC_TMCK, s_Language];
-            GO_GrpData_lbl.Text = s_GrpOpe_tab[GO_FUNC_TMRUN, s_Language];
+            GO_GrpData_Col_11.HeaderText = s_GrpOpe_tab[10, s_Language];
+            GO_GrpData_Col_12.HeaderText = s_GrpOpe_tab[11, s_Language];
+            GO_GrpData_lbl.Text = s_GrpOpe_tab[12, s_Language];
 
             // テストモード使用
-            GO_TestMode_chk.Text = s_GrpOpe_tab[GO_FUNC_TMCNT, s_Language];
+            GO_TestMode_chk.Text = s_GrpOpe_tab[13, s_Language];
 
             // ユニットごとの個別操作を継続
-            GO_Cont_AllUnit_chk.Text = s_GrpOpe_tab[GO_FUNC_TMSP, s_Language];
+            GO_Cont_AllUnit_chk.Text = s_GrpOpe_tab[14, s_Language];
 
             // 連続遠隔操作対象 ユニット選択
             GO_SelUnit_lbl.Text = s_GrpOpe_tab[15, s_Language];
@@ -195,34 +195,34 @@ namespace PSW_UsbLogging
             GO_SelCheck_lbl.Text = s_GrpOpe_tab[20, s_Language];
 
             // テストモード制御
-            GO_Tmode_bt.Text = s_GrpOpe_tab[TESTMD_SET_NO, s_Language];
+            GO_Tmode_bt.Text = s_GrpOpe_tab[21, s_Language];
 
             // 状態
-            GO_Conect_gb.Text = s_GrpOpe_tab[TESTMD_LOAD_INI, s_Language];
+            GO_Conect_gb.Text = s_GrpOpe_tab[22, s_Language];
 
             // 出力設定
-            GO_Set_gb.Text = s_GrpOpe_tab[TESTMD_LDWT_FST, s_Language];
-            GO_SetVolt_lbl.Text = s_GrpOpe_tab[TESTMD_LDWT_NXT, s_Language];
-            GO_SetCurr_lbl.Text = s_GrpOpe_tab[TESTMD_ON_PROG, s_Language];
-            GO_SetOut_lbl.Text = s_GrpOpe_tab[TESTMD_STANDBY, s_Language];
+            GO_Set_gb.Text = s_GrpOpe_tab[23, s_Language];
+            GO_SetVolt_lbl.Text = s_GrpOpe_tab[24, s_Language];
+            GO_SetCurr_lbl.Text = s_GrpOpe_tab[25, s_Language];
+            GO_SetOut_lbl.Text = s_GrpOpe_tab[26, s_Language];
 
             // ロギング
-            GO_Log_gb.Text = s_GrpOpe_tab[TESTMD_START, s_Language];
-            GO_LogSamp_lbl.Text = s_GrpOpe_tab[TESTMD_ERROR, s_Language];
+            GO_Log_gb.Text = s_GrpOpe_tab[27, s_Language];
+            GO_LogSamp_lbl.Text = s_GrpOpe_tab[28, s_Language];
             GO_LogSamp_bt.Text = s_GrpOpe_tab[29, s_Language];
 
             // テストモード
             GO_Tmd_gb.Text = s_GrpOpe_tab[30, s_Language];
             GO_TmdCsv_bt.Text = s_GrpOpe_tab[31, s_Language];
-            GO_TmChk_bt.Text = s_GrpOpe_tab[TESTMD_SEND_MEM, s_Language];
-            GO_Act_gb.Text = s_GrpOpe_tab[TESTMD_SEND_TST, s_Language];
-            GO_ActStart_bt.Text = s_GrpOpe_tab[TESTMD_SEND_CSV, s_Language];
+            GO_TmChk_bt.Text = s_GrpOpe_tab[32, s_Language];
+            GO_Act_gb.Text = s_GrpOpe_tab[33, s_Language];
+            GO_ActStart_bt.Text = s_GrpOpe_tab[34, s_Language];
             // Three group buttons share the same entry, so their captions cannot differ by
             // language.
-            GO_TmdOff_bt.Text = s_GrpOpe_tab[TESTMD_SEND_END, s_Language];
-            GO_ActStop_bt.Text = s_GrpOpe_tab[TESTMD_SEND_END, s_Language];
-            GO_Aoff_Cancel_bt.Text = s_GrpOpe_tab[TESTMD_SEND_END, s_Language];
-            GO_Aoff_gb.Text = s_GrpOpe_tab[TESTMD_SEND_ERR, s_Language];
+            GO_TmdOff_bt.Text = s_GrpOpe_tab[35, s_Language];
+            GO_ActStop_bt.Text = s_GrpOpe_tab[35, s_Language];
+            GO_Aoff_Cancel_bt.Text = s_GrpOpe_tab[35, s_Language];
+            GO_Aoff_gb.Text = s_GrpOpe_tab[36, s_Language];
             GO_Aoff_Set_bt.Text = s_GrpOpe_tab[37, s_Language];
 
             // スタンド操作
@@ -251,8 +251,8 @@ namespace PSW_UsbLogging
             AU_UnitSts_T1_Col_08.HeaderText = s_AllUnit_tab[7, s_Language];
             AU_UnitSts_T1_Col_09.HeaderText = s_AllUnit_tab[8, s_Language];
             AU_UnitSts_T1_Col_10.HeaderText = s_AllUnit_tab[9, s_Language];
-            AU_UnitSts_T1_Col_11.HeaderText = s_AllUnit_tab[GO_FUNC_TMCSV, s_Language];
-            AU_UnitSts_DF1_lbl.Text = s_AllUnit_tab[GO_FUNC_TMCK, s_Language];
+            AU_UnitSts_T1_Col_11.HeaderText = s_AllUnit_tab[10, s_Language];
+            AU_UnitSts_DF1_lbl.Text = s_AllUnit_tab[11, s_Language];
 
             //====== 波形表示画面 ======
 
@@ -270,12 +270,12 @@ namespace PSW_UsbLogging
             WL_SelUnchk_bt.Text = s_LogWave_tab[8, s_Language];
             WL_AllClr_bt.Text = s_LogWave_tab[9, s_Language];
 
-            WL_DispItem_gb.Text = s_LogWave_tab[GO_FUNC_TMCSV, s_Language];
-            WL_DispItem_0_rb.Text = s_LogWave_tab[GO_FUNC_TMCK, s_Language];
-            WL_DispItem_1_rb.Text = s_LogWave_tab[GO_FUNC_TMRUN, s_Language];
-            WL_DispItem_2_rb.Text = s_LogWave_tab[GO_FUNC_TMCNT, s_Language];
+            WL_DispItem_gb.Text = s_LogWave_tab[10, s_Language];
+            WL_DispItem_0_rb.Text = s_LogWave_tab[11, s_Language];
+            WL_DispItem_1_rb.Text = s_LogWave_tab[12, s_Language];
+            WL_DispItem_2_rb.Text = s_LogWave_tab[13, s_Language];
 
-            WL_Vrng_gb.Text = s_LogWave_tab[GO_FUNC_TMSP, s_Language];
+            WL_Vrng_gb.Text = s_LogWave_tab[14, s_Language];
             WL_Crng_gb.Text = s_LogWave_tab[15, s_Language];
             WL_Vrng_0_rb.Text = s_LogWave_tab[16, s_Language];
             WL_Crng_0_rb.Text = s_LogWave_tab[16, s_Language];

@@ -53,10 +53,10 @@ namespace PSW_UsbLogging
 			// resending one moves it to the top instead of duplicating it.
 			IO_Scom_Str_cmb.Items.Remove(data);
 			IO_Scom_Str_cmb.Items.Insert(0, data);
-			// The history keeps at most TESTMD_ON_PROG entries; the oldest falls off the end after
+			// The history keeps at most 25 entries; the oldest falls off the end after
 			// the just-sent command is moved to the top.
-			if (TESTMD_ON_PROG < IO_Scom_Str_cmb.Items.Count)
-				IO_Scom_Str_cmb.Items.RemoveAt(TESTMD_ON_PROG);
+			if (25 < IO_Scom_Str_cmb.Items.Count)
+				IO_Scom_Str_cmb.Items.RemoveAt(25);
 			IO_Scom_Str_cmb.SelectedIndex = 0;
 		}
 
@@ -86,22 +86,22 @@ namespace PSW_UsbLogging
 			for (int col = 1; col < GO_GrpSel_dgv.ColumnCount; col++)
 				GO_GrpSel_dgv.Columns[col].Width = GO_GrpSel_dgv.Columns[0].Width;
 
-			Create_DefDgv(TESTMD_LDWT_NXT, 1, 1, false, GO_GrpSel_dgv);
+			Create_DefDgv(24, 1, 1, false, GO_GrpSel_dgv);
 			for (int col = 0; col < GO_GrpSel_dgv.ColumnCount; col++)
 				GO_GrpSel_dgv[col, 0].Value = "G" + (col + 1);
 
-			Create_DefDgv(TESTMD_LOAD_INI, 6, 6, false, GO_GrpData_dgv);
+			Create_DefDgv(22, 6, 6, false, GO_GrpData_dgv);
 			d_GO_GrpData_str = new string[GO_GrpData_dgv.ColumnCount, GO_GrpData_dgv.RowCount];
 			Create_StrArray2(ref d_GO_GrpData_str);
 
 			int xpos = GO_SelRowNo_dgv.ColumnCount;
 			for (int col = 0; col < xpos; col++)
 				GO_SelRowNo_dgv.Columns[col].Resizable = DataGridViewTriState.False;
-			Create_DefDgv(TESTMD_LOAD_INI, 6, 6, false, GO_SelRowNo_dgv);
+			Create_DefDgv(22, 6, 6, false, GO_SelRowNo_dgv);
 
 			for (int col = 0; col < GO_Tmode_dgv.ColumnCount; col++)
 				GO_Tmode_dgv.Columns[col].Resizable = DataGridViewTriState.False;
-			Create_DefDgv(TESTMD_LOAD_INI, 6, 6, false, GO_Tmode_dgv);
+			Create_DefDgv(22, 6, 6, false, GO_Tmode_dgv);
 
 			d_GO_Tmode_str = new string[GO_Tmode_dgv.ColumnCount, GO_Tmode_dgv.RowCount];
 			Create_StrArray2(ref d_GO_Tmode_str);
@@ -275,9 +275,9 @@ namespace PSW_UsbLogging
 						GO_SetCell_GrpDat(7, cnt, 2 == s_PswDat[uno].g_DF_str.Length ? s_PswDat[uno].g_SetSample : "");
 						GO_SetCell_GrpDat(8, cnt, s_PswDat[uno].g_LogNo_Str);
 						GO_SetCell_GrpDat(9, cnt, s_PswDat[uno].g_OffTm_Str);
-						GO_SetCell_GrpDat(GO_FUNC_TMCSV, cnt, s_PswDat[uno].g_SeqState);
-						GO_SetCell_GrpDat(GO_FUNC_TMCK, cnt, s_PswDat[uno].g_SeqStep);
-						GO_SetCell_GrpDat(GO_FUNC_TMRUN, cnt, s_PswDat[uno].g_SeqCycle);
+						GO_SetCell_GrpDat(10, cnt, s_PswDat[uno].g_SeqState);
+						GO_SetCell_GrpDat(11, cnt, s_PswDat[uno].g_SeqStep);
+						GO_SetCell_GrpDat(12, cnt, s_PswDat[uno].g_SeqCycle);
 						GO_SetNumLog_BackColor(true, uno, cnt);
 					}
 					else
@@ -551,9 +551,9 @@ namespace PSW_UsbLogging
 			int rowno = SelectDataGridViewRow(GO_Tmode_dgv);
 			int val = 0;
 			int.TryParse(Get_DataGridViewStr(cno, rowno, GO_Tmode_dgv), out val);
-			// Out-of-range input, from 0 up to GO_FUNC_TMCSV, reverts to the last shown value, or
+			// Input outside 0 to 10 reverts to the last shown value, or
 			// to 1 if that value will not parse.
-			if (0 > val || GO_FUNC_TMCSV < val)
+			if (0 > val || 10 < val)
 			{
 				val = 1;
 				int.TryParse(d_GO_Tmode_str[cno, rowno], out val);
@@ -774,7 +774,7 @@ namespace PSW_UsbLogging
 
 			if (flg)
 			{
-				if (!YesNo_ChkMessageBox(s_Run_Msg[TESTMD_SEND_END, s_Language]))
+				if (!YesNo_ChkMessageBox(s_Run_Msg[35, s_Language]))
 					return;
 			}
 

@@ -47,7 +47,7 @@ namespace PSW_UsbLogging
 				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[20, s_Language] );
 				break;
 			case CloseReason.TaskManagerClosing :
-				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[TESTMD_SET_NO, s_Language] );
+				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[21, s_Language] );
 				break;
 			case CloseReason.UserClosing :
 				// Only a user close can be refused: if any unit is still logging and the user
@@ -59,10 +59,10 @@ namespace PSW_UsbLogging
 				}
 				break;
 			case CloseReason.WindowsShutDown :
-				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[TESTMD_LOAD_INI, s_Language] );
+				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[22, s_Language] );
 				break;
 			default :
-				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[TESTMD_LDWT_FST, s_Language] );
+				Set_LogMessage( LM_LOG + LM_ERR, mkk + s_Run_Msg[23, s_Language] );
 				break;
 			}
 			// SPポーリング停止
@@ -118,10 +118,10 @@ namespace PSW_UsbLogging
 				// 秒割込み更新
 				s_SecOld = ss;
 				// Counts seconds down to the next wave redraw from the wall clock second. With
-				// GO_FUNC_TMCSV as the period, the counter is brought back into 0 to period-1 when
+				// 10 as the period, the counter is brought back into 0 to period-1 when
 				// it goes negative, and a redraw is flagged when it hits 0.
-				s_WL_DspUpdt_Cnt = 7 - (ss % GO_FUNC_TMCSV);
-				if ( s_WL_DspUpdt_Cnt < 0 ) s_WL_DspUpdt_Cnt += GO_FUNC_TMCSV;
+				s_WL_DspUpdt_Cnt = 7 - (ss % 10);
+				if ( s_WL_DspUpdt_Cnt < 0 ) s_WL_DspUpdt_Cnt += 10;
 				if ( s_WL_DspUpdt_Cnt == 0 ) s_Gr_Update = true;
 				//
 				OffTimer_Control();
@@ -162,7 +162,7 @@ namespace PSW_UsbLogging
 					// it; the displayed number and the OFF command use that base unit, with cno
 					// naming the channel.
 					int cno = s_PswDat[no].g_MemCh;
-					Set_LogMessage( LM_LOG + LM_STS, "No " + ((no - cno) + 1).ToString() + " : " + s_Run_Msg[TESTMD_ERROR, s_Language] );
+					Set_LogMessage( LM_LOG + LM_STS, "No " + ((no - cno) + 1).ToString() + " : " + s_Run_Msg[28, s_Language] );
 					Set_SendCommStr( (no - cno), cno, ":OUTP OFF" );
 					if ( s_PswDat[no].g_SetOffLog == true ) {
 						// The log stop request goes to the base unit's data, not to the channel
@@ -243,7 +243,7 @@ namespace PSW_UsbLogging
 					if ( s_PswDat[no -cno].g_LogEnable[cno] ) {
 						// The message index depends on whether the check is for closing the app or
 						// for another action.
-						return YesNo_ChkMessageBox(s_Run_Msg[ end ? TESTMD_LDWT_NXT : 29, s_Language ]);
+						return YesNo_ChkMessageBox(s_Run_Msg[ end ? 24 : 29, s_Language ]);
 					}
 				}
 			}
@@ -303,9 +303,9 @@ namespace PSW_UsbLogging
 			Deb_Reg_ManualUnit( 1, 2, 1, "",            "",          false,   0, "8"  );
 			Deb_Reg_ManualUnit( 2, 3, 1, "PSW-360M160", "GJW150183", false,   0, "11" );
 			// PSW
-			Deb_Reg_ManualUnit( 4, GO_FUNC_TMCK, 2, "PSW-M720L44", "GJY130311", true,    3, "15" );
+			Deb_Reg_ManualUnit( 4, 11, 2, "PSW-M720L44", "GJY130311", true,    3, "15" );
 			// PSW-M
-			Deb_Reg_ManualUnit( 5, GO_FUNC_TMRUN, 0, "PSW-M720L44", "GJY130311", true,    2, "15" );
+			Deb_Reg_ManualUnit( 5, 12, 0, "PSW-M720L44", "GJY130311", true,    2, "15" );
 
 			UR_UEdit_DtB_nud.Value = 4;
 
@@ -362,12 +362,12 @@ namespace PSW_UsbLogging
 			string mc = "";
 			// Builds 152 sample rows for unit 2: the first 5 of every 60 are output off, and the
 			// rest form a small sawtooth. For example dm=7 gives dx=0.0014, so 11.998+0.0014 shows
-			// as "11.999" volts and 0.145-0.0014 shows as "0.144" amps. After GO_FUNC_TMCSV the
+			// as "11.999" volts and 0.145-0.0014 shows as "0.144" amps. From dm 10 the
 			// level switches to about 5 V.
 			for ( int dm=0; dm<152; dm++ ) {
 				if ( (dm % 60) < 5 ) {
 					s_PswDat[uno].Log_SetCsvForm( "0.000", "0.000", "0x00000010" );
-				} else if ( dm < GO_FUNC_TMCSV ) {
+				} else if ( dm < 10 ) {
 					double dx = (dm % 20) * 0.0002;
 					double ax = 11.998;
 					mv = (ax + dx).ToString("F3");
@@ -401,7 +401,7 @@ namespace PSW_UsbLogging
 			int gno = 0;
 			s_GO_SelColNo_int[gno] = 1;
 			GO_SelRowNo_dgv.CurrentCell = GO_SelRowNo_dgv[2, 4];
-			s_GO_SelRowNo_int[gno, 0] = GO_FUNC_TMCK;
+			s_GO_SelRowNo_int[gno, 0] = 11;
 			s_GO_SelRowNo_int[gno, 1] = 4;
 			s_GO_SelRowNo_int[gno, 2] = 19;
 			s_GO_SelRowNo_int[gno, 3] = 4;
@@ -415,7 +415,7 @@ namespace PSW_UsbLogging
 			// 2.
 			s_GO_SelColNo_int[gno] = 4;		// 1=0, 2=1, 4=2
 			s_GO_SelRowNo_int[gno, 0] = 19;
-			s_GO_SelRowNo_int[gno, 1] = GO_FUNC_TMCSV;
+			s_GO_SelRowNo_int[gno, 1] = 10;
 			s_GO_SelRowNo_int[gno, 2] = 4;
 			s_GO_SelRowNo_int[gno, 3] = 1;
 			s_GO_SetVolt_str[gno] = "5.0";
@@ -486,9 +486,9 @@ namespace PSW_UsbLogging
 			// 07:LogMessage
 			CL_SysFldV_lbl.Text = "C:\\NORRIRIX\\PSW_UsbLogging";
 			Deb_SetLog_Message( LM_LOG, dyt, "13:23:50 | " + Get_AppStart_Msg() );
-			Deb_SetLog_Message( LM_LOG, dyt, "13:24:24 | No 1 : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON" );
-			Deb_SetLog_Message( LM_LOG, dyt, "13:34:26 | No 1 : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF" );
-			Deb_SetLog_Message( LM_LOG, dyt, "13:40:29 | No 1 : " + s_Run_Msg[GO_FUNC_TMCSV, s_Language] + "1" );
+			Deb_SetLog_Message( LM_LOG, dyt, "13:24:24 | No 1 : " + s_Run_Msg[13, s_Language] + "ON" );
+			Deb_SetLog_Message( LM_LOG, dyt, "13:34:26 | No 1 : " + s_Run_Msg[13, s_Language] + "OFF" );
+			Deb_SetLog_Message( LM_LOG, dyt, "13:40:29 | No 1 : " + s_Run_Msg[10, s_Language] + "1" );
 			Deb_SetLog_Message( LM_LOG, dyt, "13:52:44 | No 1 : " + s_Run_Msg[16, s_Language] );
 			Deb_SetLog_Message( LM_LOG, dyt, "14:01:53 | No 1 : " + s_Run_Msg[17, s_Language] );
 			Deb_SetLog_Message( LM_LOG, dyt, "14:03:22 | " + Get_AppEnd_Msg() );
@@ -497,11 +497,11 @@ namespace PSW_UsbLogging
 			Deb_SetLog_Message( LM_LOG, dyt, "14:30:51 | " + Get_AppStart_Msg() );
 			Deb_SetLog_Message( LM_LOG + LM_ERR + LM_STS, dyt, "14:54:47 | No 1 : " + s_Run_Msg[30, s_Language] + s_PswSts_Question[3, s_Language] );
 			Deb_SetLog_Message( LM_LOG + LM_ERR + LM_STS, dyt, "14:54:52 | No 1 : " + s_Run_Msg[3, s_Language] + " [x305]" );
-			Deb_SetLog_Message( LM_LOG, dyt, "15:23:08 | No 1 : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON" );
-			Deb_SetLog_Message( LM_LOG, dyt, "15:36:14 | No 1 : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF" );
-			Deb_SetLog_Message( LM_LOG, dyt, "15:40:01 | No 1 : " + s_Run_Msg[TESTMD_ON_PROG, s_Language] );
+			Deb_SetLog_Message( LM_LOG, dyt, "15:23:08 | No 1 : " + s_Run_Msg[13, s_Language] + "ON" );
+			Deb_SetLog_Message( LM_LOG, dyt, "15:36:14 | No 1 : " + s_Run_Msg[13, s_Language] + "OFF" );
+			Deb_SetLog_Message( LM_LOG, dyt, "15:40:01 | No 1 : " + s_Run_Msg[25, s_Language] );
 			Deb_SetLog_Message( LM_LOG + LM_STS, dyt, "15:40:19 | No 1 : " + s_Run_Msg[7, s_Language] + "2" );
-			Deb_SetLog_Message( LM_LOG, dyt, "15:40:29 | No 1 : " + s_Run_Msg[TESTMD_START, s_Language] );
+			Deb_SetLog_Message( LM_LOG, dyt, "15:40:29 | No 1 : " + s_Run_Msg[27, s_Language] );
 			//****************************************
 		}
 		//------------------------------------------------------------
