@@ -27,11 +27,6 @@ public partial class MainForm : Form {
 	private const int FUNC_OFFLOG_ON   = 18;
 	private const int FUNC_OFFLOG_OFF  = 19;
 	private const int FUNC_SEND_COMM   = 20;
-	private const int GO_FUNC_TMCSV    = FUNC_UPLOAD;
-	private const int GO_FUNC_TMCK     = FUNC_TPCHK;
-	private const int GO_FUNC_TMRUN    = FUNC_TMRUN;
-	private const int GO_FUNC_TMCNT    = FUNC_TMCNT;
-	private const int GO_FUNC_TMSP     = FUNC_TMSP;
 
 	private const int AU_MAX_UNIT      = 6;		// ユニット数
 	private const int UnitMax          = AU_MAX_UNIT;

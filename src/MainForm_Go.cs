@@ -626,7 +626,7 @@ namespace PSW_UsbLogging
 			if (masext)
 			{
 				s_OpenWait = 2;
-				GO_Func_Manage(0, false, 0, "");	// Com Open
+				GO_Func_Manage(FUNC_OPEN, false, 0, "");	// Com Open
 			}
 		}
 
@@ -663,7 +663,7 @@ namespace PSW_UsbLogging
 				}
 			}
 
-			GO_Func_Manage(1, false, 0, "");	// Com Close
+			GO_Func_Manage(FUNC_CLOSE, false, 0, "");	// Com Close
 		}
 
 		private void GO_SetVolt_txt_KeyPress(object sender, KeyPressEventArgs e)
@@ -679,7 +679,7 @@ namespace PSW_UsbLogging
 
 		private void GO_SetVolt_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(2, true, 0, s_GO_SetVolt_str[s_GO_SelGrp_no]);	// PSW電圧変更
+			GO_Func_Manage(FUNC_VOLT, true, 0, s_GO_SetVolt_str[s_GO_SelGrp_no]);	// PSW電圧変更
 		}
 
 		private void GO_SetCurr_txt_KeyPress(object sender, KeyPressEventArgs e)
@@ -695,22 +695,22 @@ namespace PSW_UsbLogging
 
 		private void GO_SetCurr_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(3, true, 0, s_GO_SetCurr_str[s_GO_SelGrp_no]);	// PSW電流変更
+			GO_Func_Manage(FUNC_CURR, true, 0, s_GO_SetCurr_str[s_GO_SelGrp_no]);	// PSW電流変更
 		}
 
 		private void GO_SetOn_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(4, true, 0, "");									// PSWオン
+			GO_Func_Manage(FUNC_ON, true, 0, "");									// PSWオン
 		}
 
 		private void GO_SetOff_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(5, true, 0, "");									// PSWオフ
+			GO_Func_Manage(FUNC_OFF, true, 0, "");									// PSWオフ
 		}
 
 		private void GO_Set_AlmClr_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(6, true, 0, "");									// PSWアラームクリア
+			GO_Func_Manage(FUNC_PROTC, true, 0, "");									// PSWアラームクリア
 		}
 
 		private void GO_LogSamp_txt_KeyPress(object sender, KeyPressEventArgs e)
@@ -731,14 +731,14 @@ namespace PSW_UsbLogging
 
 		private void GO_LogSamp_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(7, false, 0, s_GO_LogSamp_str[s_GO_SelGrp_no]);	// サンプリング周期設定
+			GO_Func_Manage(FUNC_SAMPLE, false, 0, s_GO_LogSamp_str[s_GO_SelGrp_no]);	// サンプリング周期設定
 		}
 
 		private void GO_LogStart_bt_Click(object sender, EventArgs e)
 		{
 			// s_LoggingWait is set only for the duration of this call.
 			s_LoggingWait = true;	// ロギング待機に
-			GO_Func_Manage(8, true, 0, "");									// ロギングスタート
+			GO_Func_Manage(FUNC_LOGST, true, 0, "");									// ロギングスタート
 			s_LoggingWait = false;
 		}
 
@@ -778,18 +778,18 @@ namespace PSW_UsbLogging
 					return;
 			}
 
-			GO_Func_Manage(9, true, 0, "");	// ロギングストップ
+			GO_Func_Manage(FUNC_LOGSTP, true, 0, "");	// ロギングストップ
 		}
 
 		private void GO_TmdCsv_bt_Click(object sender, EventArgs e)
 		{
 			if (SelDlg_CsvFile())
-				GO_Func_Manage(GO_FUNC_TMCSV, true, 0, "");
+				GO_Func_Manage(FUNC_UPLOAD, true, 0, "");
 		}
 
 		private void GO_TmChk_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(GO_FUNC_TMCK, true, 0, "");
+			GO_Func_Manage(FUNC_TPCHK, true, 0, "");
 		}
 
 		private void GO_TmdRun_bt_Click(object sender, EventArgs e)
@@ -800,22 +800,22 @@ namespace PSW_UsbLogging
 			b_TestGrpId[grp] = ++b_TestGrpRunId;	// ログ保存対応
 			b_TestGrpWait[grp] = 0;
 			b_TestGrpErr[grp] = false;
-			GO_Func_Manage(GO_FUNC_TMRUN, false, 0, "");
+			GO_Func_Manage(FUNC_TMRUN, false, 0, "");
 		}
 
 		private void GO_TmdCont_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(GO_FUNC_TMCNT, false, 0, "");
+			GO_Func_Manage(FUNC_TMCNT, false, 0, "");
 		}
 
 		private void GO_TmdStop_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(GO_FUNC_TMSP, false, 0, "");
+			GO_Func_Manage(FUNC_TMSP, false, 0, "");
 		}
 
 		private void GO_TmdOff_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(15, false, 0, "");	// 動作停止時出力オフ
+			GO_Func_Manage(FUNC_TMCAN, false, 0, "");	// 動作停止時出力オフ
 		}
 
 		private void GO_ActHour_nud_Leave(object sender, EventArgs e)
@@ -838,22 +838,22 @@ namespace PSW_UsbLogging
 			if (0 == GO_ActHour_nud.Value && 0 == GO_ActMin_nud.Value)
 				return;
 
-			GO_Func_Manage(16, true, 0, "");	// AC OFF 予約開始
+			GO_Func_Manage(FUNC_OFFTM, true, 0, "");	// AC OFF 予約開始
 		}
 
 		private void GO_ActStop_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(17, true, 0, "");	// AC OFF 予約停止
+			GO_Func_Manage(FUNC_OFFTM_CHK, true, 0, "");	// AC OFF 予約停止
 		}
 
 		private void GO_Aoff_Set_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(18, true, 0, "");	// AC OFF 設定要求
+			GO_Func_Manage(FUNC_OFFLOG_ON, true, 0, "");	// AC OFF 設定要求
 		}
 
 		private void GO_Aoff_Cancel_bt_Click(object sender, EventArgs e)
 		{
-			GO_Func_Manage(19, true, 0, "");	// AC OFF 設定解除
+			GO_Func_Manage(FUNC_OFFLOG_OFF, true, 0, "");	// AC OFF 設定解除
 		}
 
 		/// <summary>
