@@ -425,7 +425,7 @@ namespace PSW_UsbLogging
 
               // PSWコントロール情報更新（連続動作データの取り扱い周期設定)
               //
-              case 1024:            e   = 1;
+              case ST_LOG_ST:       e   = 1;
                                     v   = "";
                                     // Bit c of g_Req_LgStBit selects channel c; e walks 1, 2, 4
                                     // alongside c. Channel 0 takes no channel suffix, so bits
@@ -454,14 +454,14 @@ namespace PSW_UsbLogging
 
               // 連続動作開始有効チャンネルチェック
               //
-              case 1025:            Bk_Psw_SendText(":SENS:DLOG:STAT?"+Bk_SelBit_ChStr(true,s_PswDat[b_UnitNo].g_Req_LgStBit));
+              case ST_LOG_QRC:      Bk_Psw_SendText(":SENS:DLOG:STAT?"+Bk_SelBit_ChStr(true,s_PswDat[b_UnitNo].g_Req_LgStBit));
                                     Bk_UnitWait_Start();
                                     a_ste    = ST_LOG_CHK;
                                     break;
 
               // 戻りステート無しのため、単に待つ
               //
-              case 1026:            if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+              case ST_LOG_CHK:      if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
                                     b_UnitWait[b_UnitNo].Stop();
 
                                     // The reply holds one comma-separated field per requested
@@ -494,7 +494,7 @@ namespace PSW_UsbLogging
 
               // 取得ユニット接続要求有効処理チェック
               //
-              case 1027:            if(a_pdat.g_LogEnable[j]==false){
+              case ST_LOG_SP:       if(a_pdat.g_LogEnable[j]==false){
                                       Bk_Psw_SendText(Bk_AddCom_ChStr(j,":SENS:DLOG:STAT 0"));
                                       a_ste    = ST_SEND_WAIT;
                                     }else{
@@ -506,7 +506,7 @@ namespace PSW_UsbLogging
 
               // データ取得要求
               //
-              case 1028:            Bk_Psw_SendText(Bk_MakeQry_ChStr(k,"FETC:DLOG?"));
+              case ST_LOG_MEAS:     Bk_Psw_SendText(Bk_MakeQry_ChStr(k,"FETC:DLOG?"));
                                     Bk_UnitWait_Start();
                                     // g_LogFlash picks the path the data takes afterwards. The
                                     // flush path goes through 1030, and the plain record path goes
@@ -516,12 +516,12 @@ namespace PSW_UsbLogging
 
               // データ取得
               //
-              case 1029:            if(Bk_Chk_LogData(ref a_ste,ref a_if)==false){break;}
+              case ST_LOG_REC:      if(Bk_Chk_LogData(ref a_ste,ref a_if)==false){break;}
                                     Bk_Log_DataManage(ref a_pdat,ref a_if);
                                     a_ste=ST_SEND_WAIT;
                                     break;
 
-              case 1030:            if(Bk_Chk_LogData(ref a_ste,ref a_if)==false){break;}
+              case ST_LOG_FLASH:    if(Bk_Chk_LogData(ref a_ste,ref a_if)==false){break;}
                                     // A true result from Bk_Log_DataManage loops back for another
                                     // fetch. False ends the fetch loop: the data is written out
                                     // and the channel is reported as started.
@@ -536,14 +536,14 @@ namespace PSW_UsbLogging
 
               // データ取得停止
               //
-              case 1031:            Bk_Psw_SendText(Bk_AddCom_ChStr(k,":SENS:DLOG:STAT 0"));
+              case ST_LOG_END:      Bk_Psw_SendText(Bk_AddCom_ChStr(k,":SENS:DLOG:STAT 0"));
                                     a_pdat.g_LogEnable[k]=false;
                                     a_ste=ST_SEND_WAIT;
                                     break;
 
               // 一旦全て停止した後、全てが停止を確認出来るまで応答確認をループさせる。
               //
-              case 1043:
+              case ST_LOG_CL_MEAS:
                                     // This is the close-time drain. A channel already stopped goes
                                     // straight on to the next scan. Otherwise the remaining data
                                     // is fetched one more time before the channel is stopped.
@@ -556,7 +556,7 @@ namespace PSW_UsbLogging
                                     }
                                     break;
 
-              case 1045:
+              case ST_LOG_CL_FLASH:
                                     // During close, the drain gives each fetch only 200 ms to
                                     // answer. Past that, the wait skips ahead to flush and finish,
                                     // so the 1000 ms timeout in Bk_Chk_LogData does not fire.
@@ -572,7 +572,7 @@ namespace PSW_UsbLogging
                                     a_ste = ST_LOG_CL_END;
                                     break;
 
-              case 1046:
+              case ST_LOG_CL_END:
                                     Bk_Psw_SendText(Bk_AddCom_ChStr(k,":SENS:DLOG:STAT 0"));
                                     a_pdat.g_LogEnable[k]=false;
                                     a_ste=ST_CLOSE_LOG_SCAN;
@@ -580,7 +580,7 @@ namespace PSW_UsbLogging
 
               // 最後にデータファイルを閉じる
               //
-              case 1047:
+              case ST_LOG_CL_SAVE:
                                     // The file is written out only for a channel that is still
                                     // enabled. The enable flag is cleared in both cases, so a
                                     // second pass does not write it again.
@@ -604,57 +604,57 @@ namespace PSW_UsbLogging
 
               // 応答監視ステート用（グループ管理ステート1回毎のスレッド監視）
               //
-              case    1280:
+              case ST_RROG_WAIT:
                       break;
 
               // 新規テストメモリ連続動作開始
               //
-              case 1281:                Bk_Psw_SendText(PSW_SYST_PASS);
+              case ST_TS_S_MEM_CHK:     Bk_Psw_SendText(PSW_SYST_PASS);
                                         Bk_Psw_SendText(Bk_Qry_MemStat(s_PswDat[b_UnitNo+e].g_SetTesNo));
                                         Bk_UnitWait_Start();
                                         a_ste    = ST_TS_R_MEM_CHK;
                                         break;
 
-              case 1282:                if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+              case ST_TS_R_MEM_CHK:     if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
                                         a_pdat.b_Test_Ret[e]=Bk_Psw_TestNoCheck(e);
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
               // Sequenceレジスタ 取得
               //
-              case 1283:                 Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:SEQ?"));
+              case ST_TS_S_SEQ_QRY:      Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:SEQ?"));
                                          Bk_UnitWait_Start();
                                          a_ste = ST_TS_RCV_STR;
                                          break;
 
               // プログラム レジスタ 取得
               //
-              case 1285:                Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:STAT?"));
+              case ST_TS_S_PROG_QRY:    Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:STAT?"));
                                         Bk_UnitWait_Start();
                                         a_ste = ST_TS_RCV_STR;
                                         break;
 
               // プログラム実行ストップ
               //
-              case 1287:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:STAT STOP"));
+              case ST_TS_S_STOP_COM:    Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:STAT STOP"));
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
               // プログラム メモリNo設定
               //
-              case 1289:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:NAME \""+s_PswDat[b_UnitNo+e].g_SetTesNo.ToString("##")+"\""));
+              case ST_TS_S_PNO_COM:     Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:NAME \""+s_PswDat[b_UnitNo+e].g_SetTesNo.ToString("##")+"\""));
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
               // プログラム実行開始
               //
-              case 1290:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:STAT RUN"));
+              case ST_TS_S_RUN_COM:     Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:STAT RUN"));
                                         a_ste    = ST_RROG_WAIT;
                                         break;
 
               // プログラム実行状態確認(PROGレジスタ問い合わせ)
               //
-              case 1291:                Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:SEQ?"));
+              case ST_TS_S_RUN_QRY:     Bk_Psw_SendText(Bk_MakeQry_ChStr(e,":PROG:SEQ?"));
                                         Bk_UnitWait_Start();
                                         // A unit with more than one channel waits on the
                                         // per-channel receive state 1345. That state has its own
@@ -669,7 +669,7 @@ namespace PSW_UsbLogging
 
               // シーケンス開始
               //
-              case 1296:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ RUN"));
+              case ST_TS_S_SQ_RN0_COM:  Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ RUN"));
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
@@ -706,27 +706,27 @@ namespace PSW_UsbLogging
 
               // シーケンス終了
               //
-              case 1313:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ STOP"));
+              case ST_TS_S_SQ_END_COM:  Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ STOP"));
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
 
               // The sequence is stopped before the program, which gives the order that case 2 of
               // the channel state machine relies on.
-              case 1314:                Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ STOP"));
+              case ST_TS_S_SQ_SP_COM:   Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:SEQ STOP"));
                                         Bk_Psw_SendText(Bk_AddCom_ChStr(e,":PROG:STAT STOP"));
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
               // TSタイトル取得
               //
-              case 1328:                Bk_Psw_SendText(PSW_SYST_PASS);
+              case ST_TS_S_CSV_CHK:     Bk_Psw_SendText(PSW_SYST_PASS);
                                         Bk_Psw_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[e]));
                                         Bk_UnitWait_Start();
                                         a_ste    = ST_TS_RCV_STR;
                                         break;
 
-              case 1329:                a_pdat.b_Test_RcvBuf[e]=Bk_Psw_LoadCsvFile(ref a_pdat,ref a_if,1,a_pdat.g_TsCsv_Mem[e],ref s_TstFpath);
+              case ST_TS_L_SEND_TST:    a_pdat.b_Test_RcvBuf[e]=Bk_Psw_LoadCsvFile(ref a_pdat,ref a_if,1,a_pdat.g_TsCsv_Mem[e],ref s_TstFpath);
                                         // A non-empty result from Bk_Psw_LoadCsvFile is treated as
                                         // a load error text, and nothing is sent. An empty result
                                         // starts the transfer, with b_CsvTimer set to 600.
@@ -739,13 +739,13 @@ namespace PSW_UsbLogging
                                         a_ste = ST_TS_S_SEND_TST;
                                         break;
 
-              case 1330:                if(Bk_Send_CsvFile(ref a_ste,e,ref a_if)==false){break;}
+              case ST_TS_S_SEND_TST:    if(Bk_Send_CsvFile(ref a_ste,e,ref a_if)==false){break;}
                                         Bk_Psw_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[e]));
                                         Bk_UnitWait_Start();
                                         a_ste = ST_TS_R_SEND_TST;
                                         break;
 
-              case 1331:                if(Bk_ChkCsv_QueryStr(ref a_ste,e,ref a_if)==false){break;}
+              case ST_TS_R_SEND_TST:    if(Bk_ChkCsv_QueryStr(ref a_ste,e,ref a_if)==false){break;}
                                         b_UnitWait[b_UnitNo].Stop();
                                         // The reply is read only to clear it from the receive
                                         // buffer. Its content is not used.
@@ -755,7 +755,7 @@ namespace PSW_UsbLogging
 
               // TSデータ取得
               //
-              case 1332:                a_pdat.b_Test_RcvBuf[e]=Bk_Psw_LoadCsvFile(ref a_pdat,ref a_if,0,a_pdat.g_TsCsv_Mem[e],ref a_pdat.g_TsCsv_Fname[e]);
+              case ST_TS_L_SEND_CSV:    a_pdat.b_Test_RcvBuf[e]=Bk_Psw_LoadCsvFile(ref a_pdat,ref a_if,0,a_pdat.g_TsCsv_Mem[e],ref a_pdat.g_TsCsv_Fname[e]);
                                         if( 0 < a_pdat.b_Test_RcvBuf[e].Length) {
                                             a_ste = ST_SEND_WAIT;
                                             break;
@@ -765,13 +765,13 @@ namespace PSW_UsbLogging
                                         a_ste = ST_TS_S_SEND_CSV;
                                         break;
 
-              case 1333:                if(Bk_Send_CsvFile(ref a_ste,e,ref a_if)==false){break;}
+              case ST_TS_S_SEND_CSV:    if(Bk_Send_CsvFile(ref a_ste,e,ref a_if)==false){break;}
                                         Bk_Psw_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[e]));
                                         Bk_UnitWait_Start();
                                         a_ste = ST_TS_R_SEND_CSV;
                                         break;
 
-              case 1334:                if(Bk_ChkCsv_QueryStr(ref a_ste,e,ref a_if)==false){break;}
+              case ST_TS_R_SEND_CSV:    if(Bk_ChkCsv_QueryStr(ref a_ste,e,ref a_if)==false){break;}
                                         b_UnitWait[b_UnitNo].Stop();
                                         a_if.Get_IfReceiveStr();
                                         a_ste    = ST_SEND_WAIT;
@@ -779,14 +779,14 @@ namespace PSW_UsbLogging
 
               // メモリステータス
               //
-              case 1344:                if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
+              case ST_TS_RCV_STR:       if(Bk_Chk_QueryStr(ref a_ste,ref a_if)==false){break;}
                                         a_pdat.b_Test_RcvBuf[e]=a_if.Get_IfReceiveStr().Trim();
                                         a_ste    = ST_SEND_WAIT;
                                         break;
 
               // レシーバー1回毎の応答情報待ち状態
               //
-              case 1345:                if(WAIT_TIME_RCV2<b_UnitWait[b_UnitNo].ElapsedMilliseconds){
+              case ST_TS_RCV2_STR:      if(WAIT_TIME_RCV2<b_UnitWait[b_UnitNo].ElapsedMilliseconds){
                                           Bk_Set_TimeOutErrMsg(b_UnitNo,a_ste);
                                           a_ste=ST_CLOSE_ERR;
                                           break;}
@@ -1045,7 +1045,7 @@ namespace PSW_UsbLogging
               }
               return;
 
-            case 21:
+            case TESTMD_SET_NO:
               if( 150 <= a_pdat.b_Test_SleepTimer[e].ElapsedMilliseconds ){
                 a_ste   = ST_TS_S_RUN_COM;
                 t_ste  = TESTMD_LOAD_INI;
@@ -1055,7 +1055,7 @@ namespace PSW_UsbLogging
 
             // 準備手順開始
             //
-            case 22:
+            case TESTMD_LOAD_INI:
               a_pdat.b_Test_LdTimer[e].Reset();
               a_pdat.b_Test_LdTimer[e].Start();
               t_ste = TESTMD_LDWT_FST;
@@ -1063,7 +1063,7 @@ namespace PSW_UsbLogging
 
             // リトライ待ち時間(その1)
             //
-            case 23:
+            case TESTMD_LDWT_FST:
               if( 300 <= a_pdat.b_Test_SleepTimer[e].ElapsedMilliseconds ){
                 a_ste = ST_TS_S_RUN_QRY;
                 t_ste = TESTMD_ON_PROG;
@@ -1072,7 +1072,7 @@ namespace PSW_UsbLogging
 
             // リトライ待ち時間(その2)
             //
-            case 24:
+            case TESTMD_LDWT_NXT:
               if( 300 <= a_pdat.b_Test_SleepTimer[e].ElapsedMilliseconds ){
                 a_ste = ST_TS_S_SEQ_QRY;
                 t_ste = TESTMD_ON_PROG;
@@ -1081,7 +1081,7 @@ namespace PSW_UsbLogging
 
             // 準備手順中
             //
-            case 25:
+            case TESTMD_ON_PROG:
 
               ts=a_pdat.b_Test_LdTimer[e].ElapsedMilliseconds;
               if (500 < ts){
@@ -1115,7 +1115,7 @@ namespace PSW_UsbLogging
 
             // 準備手順同期待ち
             //
-            case 26:
+            case TESTMD_STANDBY:
               // Groups 0 to 3 are synchronized, and a larger k means the channel runs alone. A
               // group member waits until every member has cleared its bit in b_TestGrpWait, unless
               // a group error or a timeout comes first.
@@ -1141,7 +1141,7 @@ namespace PSW_UsbLogging
 
             // シーケンス実行開始
             //
-            case 27:
+            case TESTMD_START:
               if (1 == s_PswDat[b_UnitNo].g_MaxCh) {
                 Bk_Set_LogMsgStr("1",b_UnitNo,s_Run_Msg[10,s_Language]+s_PswDat[b_UnitNo].g_SetTesNo.ToString());
                 a_pdat.g_TsStop_Enb[0]      = false;
@@ -1174,7 +1174,7 @@ namespace PSW_UsbLogging
 
             // 準備手順下のエラー
             //
-            case 28:
+            case TESTMD_ERROR:
               if (k <= 3) {
                 // Setting the group error makes every other member waiting in state 26 fail too,
                 // instead of waiting until the timeout.
@@ -1188,7 +1188,7 @@ namespace PSW_UsbLogging
             // TSデータ転送（Begin)
             // TSタイトル取得
             //
-            case 32:
+            case TESTMD_SEND_MEM:
               a_ste                     = ST_TS_S_CSV_CHK;
               t_ste = TESTMD_SEND_TST;
               return;
@@ -1196,7 +1196,7 @@ namespace PSW_UsbLogging
             // TSデータ転送（Continue)
             // TSタイトル取内容確認（有りならCsv転送キャンセル）
             //
-            case 33:
+            case TESTMD_SEND_TST:
               string wk=a_pdat.b_Test_RcvBuf[e];
               // A memory status reply of "1" or "3" skips the CSV upload and goes straight to the
               // end state. Any other reply uploads the file to memory.
@@ -1212,7 +1212,7 @@ namespace PSW_UsbLogging
             // TSデータ転送（Err)
             // メモリ内容がArbトランジェント（Error)
             //
-            case 34:
+            case TESTMD_SEND_CSV:
               if(0 < a_pdat.b_Test_RcvBuf[e].Length) {
                   Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[11,s_Language]);
                   t_ste = TESTMD_SEND_ERR;
@@ -1222,7 +1222,7 @@ namespace PSW_UsbLogging
               t_ste = TESTMD_SEND_END;
               return;
 
-            case 35:
+            case TESTMD_SEND_END:
               if(0 < a_pdat.b_Test_RcvBuf[e].Length) {
                 t_ste = TESTMD_SEND_ERR;
                 Bk_Set_LogMsgStr("7",b_UnitNo+e,s_Run_Msg[12,s_Language]);
@@ -1232,7 +1232,7 @@ namespace PSW_UsbLogging
               break;
 
             // 手順実行エラー
-            case 36:
+            case TESTMD_SEND_ERR:
               s_PswDat[b_UnitNo+e].g_ProChk         = "x";
               break;
           }
