@@ -303,7 +303,7 @@ namespace PSW_UsbLogging
 			// The shown count advances to the newest log number before the work starts, so the
 			// same records are never added twice.
 			long wk_no = s_IO_LogView_no = s_PswDat[sno].g_Log_Number;
-			long stock = (long)(wk_no - view_no);
+			long stock = wk_no - view_no;
 			// A counter that went backwards, for example after a log reset, adds no rows but still
 			// moves the shown count down.
 			if( stock == 0 || wk_no < view_no )	{	// データ無し、古いデータ

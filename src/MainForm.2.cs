@@ -487,14 +487,14 @@ namespace PSW_UsbLogging
 			if (s_DebManual)
 			{
 				// 通信デバッグ
-				ApiEnd_Load(S_Deploy.ERASE);
+				ApiEnd_Load(4);
 			}
 			else
 			{
-				// Outside manual debug mode the stored settings are loaded with S_Deploy.NOT. The
-				// debug branch passes S_Deploy.ERASE instead and skips loading unit registrations
+				// Outside manual debug mode the stored settings (file 0) are loaded. The debug
+				// branch loads the debug copy (file 4) instead and skips loading unit registrations
 				// and logs.
-				ApiEnd_Load(S_Deploy.NOT);
+				ApiEnd_Load(0);
 
 				// ファイルから読込　ユニット登録情報読込(読込とインデックス作成)
 				UnitReg_Load();
@@ -552,7 +552,7 @@ namespace PSW_UsbLogging
 				Bk_UnitCont_bkw.RunWorkerAsync(0);	// === Unit Control ===
 
 				// 起動時ログ
-				Set_LogMessage(S_CntLog.MMASSAGE, Get_AppStart_Msg());
+				Set_LogMessage(LM_LOG, Get_AppStart_Msg());
 			}
 
 			// コンボボックスの高さ設定

@@ -146,7 +146,7 @@ namespace PSW_UsbLogging
 		//  データ入力欄への入力制限
 		void UR_GReg_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			int key = (int)e.KeyChar;
+			int key = e.KeyChar;
 			// Backspace (8) is always allowed, so the text can still be deleted once it reaches
 			// the length limit.
 			if( key == 8 )				return;

@@ -299,7 +299,7 @@ namespace PSW_UsbLogging
             s_Log_GraphBVcont = Graphics.FromImage(s_Log_GraphBoxBmp);
             WL_Graph_pbx.Image = s_Log_GraphBoxBmp;
             // Clears the whole bitmap to white before any frame is drawn.
-            Log_GraphPaint((double)0, (double)0, WL_Graph_pbx.Width, WL_Graph_pbx.Height, 0, 7);
+            Log_GraphPaint(0, 0, WL_Graph_pbx.Width, WL_Graph_pbx.Height, 0, 7);
 
             Log_Graph_XYrange();
 
@@ -313,19 +313,19 @@ namespace PSW_UsbLogging
                 case 0:
                     Log_Graph_WaveformRange(0, x_pos, w_max, y_pos, w_cur);
                     Log_Graph_WaveformRange(1, x_pos, w_max, y_pos + w_cur + margin, w_cur);
-                    Log_Graph_Template(0, (double)0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
-                    Log_Graph_Template(1, (double)0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
+                    Log_Graph_Template(0, 0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
+                    Log_Graph_Template(1, 0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
                     break;
                 case 1:
                     // A single item takes both panel heights plus the gap: 220*2+30 = 470.
                     w_cur = (w_cur * 2) + margin;
                     Log_Graph_WaveformRange(0, x_pos, w_max, y_pos, w_cur);
-                    Log_Graph_Template(0, (double)0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
+                    Log_Graph_Template(0, 0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
                     break;
                 case 2:
                     w_cur = (w_cur * 2) + margin;
                     Log_Graph_WaveformRange(1, x_pos, w_max, y_pos, w_cur);
-                    Log_Graph_Template(1, (double)0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
+                    Log_Graph_Template(1, 0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
                     break;
                 default:
                     break;
@@ -814,7 +814,7 @@ namespace PSW_UsbLogging
             // Pen colours 30 and above map to per-unit brushes in GraphColor.
             Log_GraphPenSet(pen, 30 + uno);
             double xd, xs, ys, xe, ye;
-            xd = (double)0;
+            xd = 0;
             s_Log_Gview[vw].Get_XyDot(xd, dat[0], out xs, out ys);
             xd++;
             for (int i = 1; i < cnt; i++)
@@ -871,7 +871,7 @@ namespace PSW_UsbLogging
         private void Log_GraphPenSet(int line, int cor)
         {
             // The width is the remainder and the dash style is the quotient of line by 10.
-            s_Log_SelectPen.Width = (float)(line % 10);
+            s_Log_SelectPen.Width = line % 10;
             s_Log_SelectPen.Brush = GraphColor(cor);
             switch (line / 10)
             {
@@ -885,11 +885,11 @@ namespace PSW_UsbLogging
         /// <summary>グラフ文字列をセットする</summary>
         private void Log_GraphStringSet(int xp, int yp, int cor, int angle, int size, string msg)
         {
-            float xps = (float)xp;          // 文字列を描画する X 座標
-            float yps = (float)yp;          // 文字列を描画する Y 座標
+            float xps = xp;          // 文字列を描画する X 座標
+            float yps = yp;          // 文字列を描画する Y 座標
             double ang;                     // 回転角度
             // A font is created per call and disposed on every return path.
-            Font sft = new Font("MS UI Gothic", (float)size);// フォントを作成する
+            Font sft = new Font("MS UI Gothic", size);// フォントを作成する
             StringFormat sfm;
             int w, h;
             Bitmap bmp_tm;                  // 文字列計測用Bitmap

@@ -509,7 +509,7 @@ namespace PSW_UsbLogging {
         }
 
         private string Int2millStr(int dat, int pos) {
-            double vv = (double)dat * 0.001;
+            double vv = dat * 0.001;
             switch(pos) {
             case 0: return vv.ToString("F0", CultureInfo.InvariantCulture);
             case 1: return vv.ToString("F1", CultureInfo.InvariantCulture);
@@ -519,7 +519,7 @@ namespace PSW_UsbLogging {
             }
         }
         private string Int2MicroStr(int dat, int pos) {
-            double vv = (double)dat * 0.000001;
+            double vv = dat * 0.000001;
             switch(pos) {
             case 0: return vv.ToString("F0", CultureInfo.InvariantCulture);
             case 1: return vv.ToString("F1", CultureInfo.InvariantCulture);
@@ -729,7 +729,7 @@ namespace PSW_UsbLogging {
         private int Get_ConvCoff(int dat) {
             // Rounds half up for non-negative sizes. 33 at a coefficient of 1.5 gives 49.5 + 0.5,
             // which becomes 50.
-            return (int)((double)dat * s_SizeCoff + 0.5);
+            return (int)(dat * s_SizeCoff + 0.5);
         }
         #endregion
 

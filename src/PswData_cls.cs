@@ -563,7 +563,7 @@ namespace PSW_UsbLogging {
         public void Set_View_LoadTimer(Int64 msec) {
             g_MeasVolt = "LOAD";
             // Shows a millisecond count as seconds with one decimal. Example: 1530 gives "1.5".
-            g_MeasCurr = ((double)msec * 0.001).ToString("F1");
+            g_MeasCurr = (msec * 0.001).ToString("F1");
         }
 
 
@@ -690,7 +690,7 @@ namespace PSW_UsbLogging {
             if (!double.TryParse(g_SetSample, out scy) || scy <= 0) scy = 0.1;
             // Converts a start position in seconds to a sample count. Example: sno 5 at 0.5 s
             // gives 10. The +0.1 guards against truncation just below a whole number.
-            g_Log_CorrPos  = (Int64)((double)sno / scy + 0.1);
+            g_Log_CorrPos  = (Int64)(sno / scy + 0.1);
         }
     }
 }

@@ -19,9 +19,6 @@ namespace PSW_UsbLogging
 		private const int LM_LOG = 1;		// メッセージログ
 		private const int LM_ERR = 2;		// エラーログ
 		private const int LM_STS = 4;		// ワーニングリスト
-		private static class S_CntLog { public const int MMASSAGE = LM_LOG; }
-		// 設定ファイル番号（Get_SystemFileName）
-		private static class S_Deploy { public const int NOT = 0; public const int ERASE = 4; }
 
 		private const int    SYS_NONE     = 0;
 		private const string SYS_FILE_VAL = "1";
@@ -96,8 +93,8 @@ namespace PSW_UsbLogging
 					Set_LogMessage( LM_LOG, Get_AppEnd_Msg() );
 					Set_LogMessage( LM_LOG, "" );
 				}
-				LogFile_Save( (int)LM_LOG, CL_MassLog_lst );
-				LogFile_Save( (int)LM_ERR, CL_ErrLog_lst );
+				LogFile_Save( LM_LOG, CL_MassLog_lst );
+				LogFile_Save( LM_ERR, CL_ErrLog_lst );
 			}
 			DebManual_ChkFile();
 		}
@@ -686,7 +683,7 @@ namespace PSW_UsbLogging
 			if ( !CL_DebManu_chk.Checked ) {
 				Delete_ExistsFiles( fdeb );
 			} else if ( !File.Exists( fdeb ) ) {
-				// 設定ファイルの写しを ApiEnd_Load(S_Deploy.ERASE) で読む
+				// 設定ファイルの写しを ApiEnd_Load(4) で読む
 				SystemIOFileCopy( Get_SystemFileName( 0 ), fdeb );
 			}
 		}
