@@ -861,7 +861,7 @@ namespace PSW_UsbLogging
 			this.IO_Cpnl_Tmd_MsgS_lbl.TabIndex = 10;
 			this.IO_Cpnl_Tmd_MsgS_lbl.Text = "Step";
 
-			// IO_Log_LastData_chk (configured in Part3)
+			// IO_Log_LastData_chk (configured in InitializeComponentPart3)
 			this.IO_Log_LastData_chk.CheckedChanged += new System.EventHandler(this.IO_Log_LastData_chk_CheckedChanged);
 			#endregion
 		}
